@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CSharpWin;
-using Skin;
 
 using ControlExs;
 using CRD.WinUI.Misc;

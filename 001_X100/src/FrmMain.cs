@@ -7,7 +7,6 @@ using ControlExs;
 using X100.Entity;
 using HIDClass.Entity;
 using System.Resources;
-using Skin;
 using System.Diagnostics;
 using System.Threading;
 using GenericHid;
@@ -24,7 +23,6 @@ namespace X100
             InitializeComponent();
             SetStyles();
         }
-        private IContainer components = null;
         //显示到本地的图片
         public PictureBoxEx picEx = null;
         //公共类
@@ -84,6 +82,12 @@ namespace X100
 
         //语言数组
         public List<List<string>> liLanArr = null;
+
+        private Image bj;
+        private string bk;
+        private string bl;
+        private bool bm;
+        private CmdEntity bn;
 
         //当前选择控件标记
         public Image nowImage

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using X100.Util;
 using EXControls;
 using System.Xml;
 using X100.Entity;
-using X100.Dal.DalClass;
 using ControlExs;
-using X100.Dal.DalClass.Files;
-using X100.Dal.InterfaceDal.IDalFile;
 
 namespace X100
 {
