@@ -1,0 +1,13 @@
+// Stand-in for ControlExs.QQRadioButton (third-party skin library, not served by any registry):
+// the skinned RadioButton; the RadioButton does the work.
+using System.Windows.Forms;
+
+namespace ControlExs
+{
+    /// <summary>
+    /// 单选按钮
+    /// </summary>
+    public class QQRadioButton : RadioButton
+    {
+    }
+}
