@@ -46,6 +46,7 @@ namespace Briteza.WcfServices.Contracts
         /// <summary>
         /// This is the only GET route. Get(id) has no route, so it is not exposed over HTTP.
         /// </summary>
+        [OperationContract]
         [WebGet(UriTemplate = "all/aa")]
         IEnumerable<Employee> GetAll();
     }
