@@ -4,7 +4,6 @@ using System.Drawing;
 using CSharpWin;
 
 using ControlExs;
-using CRD.WinUI.Misc;
 using HIDClass.Entity;
 
 namespace X100
