@@ -2,6 +2,7 @@
 // an owner-drawn details ListView with a coloured header, alternating row colours, a selection
 // colour, and controls hosted in sub-items (AddControlToSubItem), kept over their cells as rows draw.
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace EXControls
@@ -66,7 +67,21 @@ namespace EXControls
         {
             subitem.MyControl = control;
             control.Visible = false;
-            Controls.Add(control);
+            ItemHost.Controls.Add(control);
+        }
+
+        /// <summary>
+        /// 放置子项控件的容器：Mono在列表内的一个子控件上绘制各行，且该子控件总在列表自己的子控件之上，
+        /// 所以在Mono上控件放到该子控件中；其他情况下放在列表中
+        /// </summary>
+        private Control ItemHost
+        {
+            get
+            {
+                FieldInfo info = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance);
+                Control inner = info == null ? null : info.GetValue(this) as Control;
+                return inner ?? this;
+            }
         }
 
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
