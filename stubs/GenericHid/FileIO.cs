@@ -134,6 +134,11 @@ namespace GenericHid
             throw new NotImplementedException();
         }
 
+        public static bool GetScrollInfo(IntPtr hwnd, int fnBar, ref SCROLLINFO lpsi)
+        {
+            throw new NotImplementedException();
+        }
+
         public static bool ReleaseCapture()
         {
             throw new NotImplementedException();
