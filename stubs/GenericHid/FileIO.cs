@@ -415,6 +415,12 @@ namespace GenericHid
         /// </summary>
         private class KeyboardFilter : IMessageFilter
         {
+            // evdev codes of the extended keys (keypad Enter, right Ctrl, keypad /, right Alt, Home, Up,
+            // PgUp, Left, Right, End, Down, PgDn, Insert, Delete, left and right Win, Menu) and their
+            // scan codes after the E0 prefix.
+            private static readonly int[] extendedCodes = { 96, 97, 98, 100, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 125, 126, 127 };
+            private static readonly int[] extendedScanCodes = { 0x1C, 0x1D, 0x35, 0x38, 0x47, 0x48, 0x49, 0x4B, 0x4D, 0x4F, 0x50, 0x51, 0x52, 0x53, 0x5B, 0x5C, 0x5D };
+
             public bool PreFilterMessage(ref Message m)
             {
                 if (m.Msg != 0x100 && m.Msg != 0x101 && m.Msg != 0x104 && m.Msg != 0x105)
@@ -425,7 +431,29 @@ namespace GenericHid
                 if (procs.Count == 0)
                     return false;
                 long lp = m.LParam.ToInt64();
-                int flags = (int)((lp >> 24) & 1);
+                int vk = m.WParam.ToInt32() & 0xFF;
+                // Under Mono on X11, bits 16-23 of lParam hold the X keycode: the evdev code + 8,
+                // and evdev codes below 0x59 are the PC scan codes. The extended keys are looked up.
+                int code = (int)((lp >> 16) & 0xFF) - 8;
+                int scanCode;
+                int flags = 0;
+                int extended = Array.IndexOf(extendedCodes, code);
+                if (extended >= 0)
+                {
+                    scanCode = extendedScanCodes[extended];
+                    flags = 1;
+                }
+                else if (code > 0 && code < 0x59)
+                {
+                    scanCode = code;
+                }
+                else
+                {
+                    scanCode = MapVirtualKey((byte)vk, 0);
+                }
+                // The hook sees left and right Shift, Ctrl and Alt apart (VK_LSHIFT 160 .. VK_RMENU 165).
+                if (vk >= 16 && vk <= 18)
+                    vk = 160 + (vk - 16) * 2 + (code == 54 || code == 97 || code == 100 ? 1 : 0);
                 if (m.Msg == 0x101 || m.Msg == 0x105)
                     flags |= 0x80;
                 if (((lp >> 29) & 1) != 0)
@@ -433,8 +461,8 @@ namespace GenericHid
                 IntPtr info = Marshal.AllocHGlobal(24);
                 try
                 {
-                    Marshal.WriteInt32(info, 0, m.WParam.ToInt32() & 0xFF);
-                    Marshal.WriteInt32(info, 4, (int)((lp >> 16) & 0xFF));
+                    Marshal.WriteInt32(info, 0, vk);
+                    Marshal.WriteInt32(info, 4, scanCode);
                     Marshal.WriteInt32(info, 8, flags);
                     Marshal.WriteInt32(info, 12, Environment.TickCount);
                     Marshal.WriteIntPtr(info, 16, IntPtr.Zero);
