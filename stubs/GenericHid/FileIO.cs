@@ -87,8 +87,16 @@ namespace GenericHid
             Control c = ControlOf(hWnd);
             if (c == null || !c.IsHandleCreated)
                 return false;
-            c.BeginInvoke((MethodInvoker)delegate { Deliver(c, hWnd, Msg, wParam, lParam); });
-            return true;
+            try
+            {
+                c.BeginInvoke((MethodInvoker)delegate { Deliver(c, hWnd, Msg, wParam, lParam); });
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                // The window was destroyed after it was found.
+                return false;
+            }
         }
 
         /// <summary>
