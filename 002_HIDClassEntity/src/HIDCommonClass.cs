@@ -293,11 +293,12 @@ namespace GenericHid
         /// event a report: [6, command byte, PortType &lt;&lt; 4 | button, KeyValue,
         /// StatusFlag &lt;&lt; 4 | EventStatus, EventNumber, EventTime low, EventTime high]. A command
         /// without content sets the button back to its default: [6, command byte, button, 0...].
-        /// The command byte is CmdID, or 0xCB (new firmware) / 0x0B (old) when CmdID is not set.
+        /// The command byte follows the firmware of the mouse: CmdID's low six bits (0x0B when CmdID
+        /// is not set), plus 0xC0 on new firmware, so 11 and 203 both give 0xCB there and 0x0B on old.
         /// </remarks>
         public void SendDataToDevice(CmdWholeEntity entity)
         {
-            byte defaultCommand = (byte)(isNewVer ? 0xCB : 0x0B);
+            byte defaultCommand = CommandByte(0);
             if (entity.CmdContent == null || entity.CmdContent.Count == 0)
             {
                 SetDataOut(new byte[] { ReportID, defaultCommand, (byte)entity.MouseButtonIndex, 0, 0, 0, 0, 0 }, true);
@@ -308,7 +309,7 @@ namespace GenericHid
             {
                 byte[] report = new byte[8];
                 report[0] = ReportID;
-                report[1] = content.CmdID != 0 ? (byte)content.CmdID : defaultCommand;
+                report[1] = CommandByte(content.CmdID);
                 report[2] = (byte)((content.PortType << 4) | (entity.MouseButtonIndex & 0x0F));
                 if (isDelay)
                 {
@@ -328,6 +329,15 @@ namespace GenericHid
                 }
                 SetDataOut(report, true);
             }
+        }
+
+        /// <summary>
+        /// 按固件版本得到命令字（新固件 = 旧命令字 + 0xC0）
+        /// </summary>
+        private byte CommandByte(int cmdID)
+        {
+            int command = cmdID != 0 ? cmdID & 0x3F : 0x0B;
+            return (byte)(isNewVer ? command | 0xC0 : command);
         }
 
         /// <summary>

@@ -101,7 +101,8 @@ namespace X100.Tests.Hid
             Assert.True(hid.iSRecordDelay);
             List<CmdContentEntity> events = new List<CmdContentEntity>
             {
-                new CmdContentEntity { CmdID = 203, PortType = 2, KeyValue = 4, StatusFlag = 2, EventStatus = 1, EventNumber = 1, EventTime = 0 },
+                // Saved by an old-firmware install (11): the new firmware still gets 0xCB.
+                new CmdContentEntity { CmdID = 11, PortType = 2, KeyValue = 4, StatusFlag = 2, EventStatus = 1, EventNumber = 1, EventTime = 0 },
                 new CmdContentEntity { CmdID = 203, PortType = 2, KeyValue = 4, EventStatus = 0, EventNumber = 2, EventTime = 60000 },
             };
             hid.SendDataToDevice(new CmdWholeEntity { MouseButtonIndex = 1, cmdType = CMDType.HONG_KEY, CmdContent = events });
