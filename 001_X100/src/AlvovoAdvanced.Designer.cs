@@ -85,6 +85,7 @@ namespace X100
             // 
             // rbWheelPage
             // 
+            this.rbWheelPage.AutoSize = true;
             this.rbWheelPage.BackColor = System.Drawing.Color.Transparent;
             this.rbWheelPage.Checked = true;
             this.rbWheelPage.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -99,6 +100,7 @@ namespace X100
             // 
             // rbWheelCmd
             // 
+            this.rbWheelCmd.AutoSize = true;
             this.rbWheelCmd.BackColor = System.Drawing.Color.Transparent;
             this.rbWheelCmd.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.rbWheelCmd.Location = new System.Drawing.Point(42, 96);
@@ -144,7 +146,7 @@ namespace X100
             this.btnSure.NormalImage = global::X100.Properties.Resources.SureOne;
             this.btnSure.RightToLeftText = false;
             this.btnSure.Size = new System.Drawing.Size(52, 19);
-            this.btnSure.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnSure.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.btnSure.TabIndex = 7;
             this.btnSure.TabStop = false;
             this.btnSure.Text = "确定";
@@ -163,7 +165,7 @@ namespace X100
             this.btnCancel.NormalImage = global::X100.Properties.Resources.SureOne;
             this.btnCancel.RightToLeftText = false;
             this.btnCancel.Size = new System.Drawing.Size(52, 19);
-            this.btnCancel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnCancel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.btnCancel.TabIndex = 8;
             this.btnCancel.TabStop = false;
             this.btnCancel.Text = "取消";

@@ -93,7 +93,7 @@ namespace X100
             this.btnSure.NormalImage = global::X100.Properties.Resources.SureOne;
             this.btnSure.RightToLeftText = false;
             this.btnSure.Size = new System.Drawing.Size(52, 19);
-            this.btnSure.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnSure.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.btnSure.TabIndex = 3;
             this.btnSure.TabStop = false;
             this.btnSure.Text = "确定";
