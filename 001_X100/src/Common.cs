@@ -12,7 +12,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 using System.Xml;
 using System.Xml.Serialization;
 using CommonEntity;
@@ -554,7 +553,7 @@ namespace X100
             string html = File.ReadAllText(template, Encoding.UTF8);
             for (int i = 0; i < 6; i++)
             {
-                html = html.Replace("{" + i + "}", i < liStr.Count ? HttpUtility.HtmlEncode(liStr[i]) : "");
+                html = html.Replace("{" + i + "}", i < liStr.Count ? WebUtility.HtmlEncode(liStr[i]) : "");
             }
             string file = Path.Combine(Path.GetTempPath(), "X100Print.html");
             File.WriteAllText(file, html, Encoding.UTF8);
@@ -646,6 +645,36 @@ namespace X100
         public static int MakeLong(short low, short high)
         {
             return (int)((ushort)low | ((uint)(ushort)high << 16));
+        }
+
+        /// <summary>
+        /// 按控件的滚动信息决定是否显示自定义滚动条(内容超出显示区时显示)
+        /// </summary>
+        public void SetImageListScrollVisible()
+        {
+            ReadScrollInfo();
+            tvscroll.Visible = tvImageListScrollInfo.nPage > 0 && tvImageListScrollInfo.nMax - tvImageListScrollInfo.nMin + 1 > tvImageListScrollInfo.nPage;
+        }
+
+        /// <summary>
+        /// 自定义滚动条的范围与位置同控件一致
+        /// </summary>
+        public void SetImageListScroll()
+        {
+            ReadScrollInfo();
+            tvscroll.Minimum = tvImageListScrollInfo.nMin;
+            tvscroll.Maximum = tvImageListScrollInfo.nMax;
+            tvscroll.LargeChange = tvImageListScrollInfo.nPage;
+            tvscroll.Value = tvImageListScrollInfo.nPos;
+        }
+
+        private void ReadScrollInfo()
+        {
+            FileIO.SCROLLINFO si = new FileIO.SCROLLINFO();
+            si.cbSize = Marshal.SizeOf(typeof(FileIO.SCROLLINFO));
+            si.fMask = SIF_ALL;
+            FileIO.GetScrollInfo(controlHandle, SB_VERT, ref si);
+            tvImageListScrollInfo = FromFileIO(si);
         }
 
         private static FileIO.SCROLLINFO ToFileIO(SCROLLINFO info)
@@ -752,8 +781,7 @@ namespace X100
                 {
                     new XmlSerializer(typeof(CustomEntity)).Serialize(writer, custom, ns);
                 }
-                string result = OpenReadWithHttp(driverInfroList[0] + "PostCustomInfro", sb.ToString(), "utf-8");
-                HIDCommonClass.WriteInLog("提交客户信息：" + result, 0);
+                OpenReadWithHttp(driverInfroList[0] + "PostCustomInfro", sb.ToString(), "utf-8");
             }
             catch (Exception ex)
             {
@@ -772,11 +800,30 @@ namespace X100
             try
             {
                 Encoding encoding = Encoding.GetEncoding(encodingName);
-                using (WebClient client = new WebClient())
+                //表单字段：data=按编码转义的内容&
+                StringBuilder form = new StringBuilder("data=");
+                foreach (byte b in encoding.GetBytes(data))
                 {
-                    client.Encoding = encoding;
-                    client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                    return client.UploadString(url, "POST", "data=" + HttpUtility.UrlEncode(data, encoding) + "&");
+                    if (b < 128 && char.IsLetterOrDigit((char)b))
+                        form.Append((char)b);
+                    else
+                        form.Append("%" + b.ToString("X2"));
+                }
+                form.Append("&");
+                byte[] body = Encoding.ASCII.GetBytes(form.ToString());
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = "POST";
+                request.ContentType = "application/x-www-form-urlencoded";
+                //不等待100-continue，内容随请求一起发送
+                request.ServicePoint.Expect100Continue = false;
+                using (Stream stream = request.GetRequestStream())
+                {
+                    stream.Write(body, 0, body.Length);
+                }
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
+                {
+                    return reader.ReadToEnd();
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Xml;
+using X100.Tests.UpdateService;
+using Xunit;
+
+namespace X100.Tests.Common
+{
+    using Common = global::X100.Common;
+
+    /// <summary>
+    /// The update check and the registration, answered by UpdateService hosted in the test;
+    /// the shipped UpdateInfro.xml is pointed at it for the test and put back after.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class UpdateTests : IDisposable
+    {
+        private readonly UpdateServiceServer server;
+        private readonly string file;
+        private readonly string before;
+
+        public UpdateTests()
+        {
+            AppBase.Ensure();
+            file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", "UpdateInfro.xml");
+            before = File.ReadAllText(file);
+            server = UpdateServiceServer.Start();
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            doc.SelectSingleNode("//HttpURLAddress/@URL").Value = server.Url;
+            doc.Save(file);
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllText(file, before);
+            server.Dispose();
+        }
+
+        [Fact]
+        public void CheckNewSoftVersion_NewerDriverFound_TheNewestByVersion()
+        {
+            server.Sql("insert into driverInfro values (1,'X100Driver','1.1.9','http://x/9','2026-01-01','nine');"
+                + "insert into driverInfro values (2,'X100Driver','1.1.10','http://x/10','2026-02-01','ten');"
+                + "insert into driverInfro values (3,'X100Driver','1.1.1','http://x/1','2025-01-01','old');");
+            Common common = new Common();
+
+            Assert.NotEmpty(common.LoadNowDriverInfro());
+            Assert.Equal("1", common.driverInfroList[3]);
+            Assert.True(common.CheckNewSoftVersion());
+            Assert.Equal("1.1.10", common.ServerDriver.driver_version);
+            Assert.Equal("ten", common.ServerDriver.driver_Memo);
+        }
+
+        [Fact]
+        public void CheckNewSoftVersion_NoNewerDriver_False()
+        {
+            server.Sql("insert into driverInfro values (1,'X100Driver','1.1.2','http://x/2','2026-01-01','same');"
+                + "insert into driverInfro values (2,'OtherDriver','9.0','http://x/o','2026-01-01','other');");
+            Common common = new Common();
+            common.LoadNowDriverInfro();
+
+            Assert.False(common.CheckNewSoftVersion());
+            Assert.Null(common.ServerDriver);
+        }
+
+        [Fact]
+        public void GetCustomInfro_RegistersThisMachine()
+        {
+            Common common = new Common();
+            common.GetCustomInfro();
+
+            Assert.Equal("X100Driver|" + common.getLocalMac(), server.Sql("select DriverName, MacAddress from CustomInfro;"));
+        }
+    }
+}
