@@ -54,7 +54,7 @@ namespace X100
                         return;
                 }
 
-                //缓存图片，记录中保存图片路径
+                //缓存图片，记录中保存图片路径(用本系统的路径分隔符，图片由Image.FromFile读取)
                 string base64Img = GetTaskValue(task, "Base64Img");
                 if (!string.IsNullOrEmpty(base64Img))
                 {
