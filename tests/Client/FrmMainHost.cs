@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using X100.Tests.Common;
+
+namespace X100.Tests.Client
+{
+    /// <summary>
+    /// Runs FrmMain as the program does (Application.Run on an STA thread) with the device stand-in in a
+    /// fresh folder (X100_DEVICE) and the program's data files reset from the shipped copies.
+    /// Start(true) plugs the mouse in; Start(false) names a folder that does not exist yet (creating
+    /// DevicePath later plugs it in). Dispose closes the form on its thread without the tray's exit.
+    /// </summary>
+    public sealed class FrmMainHost : IDisposable
+    {
+        private Thread thread;
+        private FrmMain form;
+
+        /// <summary>The device stand-in's folder (X100_DEVICE).</summary>
+        public string DevicePath { get; private set; }
+
+        public FrmMain Form
+        {
+            get { return form; }
+        }
+
+        public void Start(bool withDevice, string deviceTxt = null)
+        {
+            AppBase.Ensure();
+            ResetDataFiles();
+            DevicePath = Path.Combine(Path.GetTempPath(), "x100main-" + Guid.NewGuid().ToString("N"));
+            if (withDevice)
+            {
+                Directory.CreateDirectory(DevicePath);
+                if (deviceTxt != null)
+                    File.WriteAllText(Path.Combine(DevicePath, "device.txt"), deviceTxt);
+            }
+            Environment.SetEnvironmentVariable("X100_DEVICE", DevicePath);
+            ManualResetEvent shown = new ManualResetEvent(false);
+            Exception failure = null;
+            thread = new Thread(delegate()
+            {
+                try
+                {
+                    form = new FrmMain();
+                    // Added after the designer's handler, so this runs once FrmMain_Shown has hidden it.
+                    form.Shown += delegate { shown.Set(); };
+                    Application.Run(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    shown.Set();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            if (!shown.WaitOne(30000) || failure != null)
+                throw new InvalidOperationException("FrmMain did not start", failure);
+        }
+
+        /// <summary>Replaces the output folder's dataBase\ with the shipped copy (001_X100/dataBase).</summary>
+        private static void ResetDataFiles()
+        {
+            string target = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase");
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "001_X100", "dataBase")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            if (dir == null)
+                return;
+            if (Directory.Exists(target))
+                Directory.Delete(target, true);
+            Copy(Path.Combine(dir, "001_X100", "dataBase"), target);
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+            foreach (string sub in Directory.GetDirectories(from))
+                Copy(sub, Path.Combine(to, Path.GetFileName(sub)));
+        }
+
+        /// <summary>Runs f on the form's UI thread and returns its result.</summary>
+        public T Invoke<T>(Func<FrmMain, T> f)
+        {
+            return (T)form.Invoke((Func<T>)delegate { return f(form); });
+        }
+
+        public void Invoke(Action<FrmMain> f)
+        {
+            form.Invoke((MethodInvoker)delegate { f(form); });
+        }
+
+        /// <summary>A private field of FrmMain (read on the UI thread).</summary>
+        public T Field<T>(string name)
+        {
+            return Invoke(f => (T)Member(typeof(FrmMain), name).GetValue(f));
+        }
+
+        /// <summary>Calls a private method of FrmMain on the UI thread (e.g. a click handler).</summary>
+        public object Call(string name, params object[] args)
+        {
+            return Invoke(f => CallOn(f, name, args));
+        }
+
+        /// <summary>Reads a private field of any object (use inside Invoke for controls).</summary>
+        public static T FieldOf<T>(object obj, string name)
+        {
+            return (T)Member(obj.GetType(), name).GetValue(obj);
+        }
+
+        /// <summary>Calls a private method of any object (use inside Invoke for controls).</summary>
+        public static object CallOn(object obj, string name, params object[] args)
+        {
+            MethodInfo method = obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            try
+            {
+                return method.Invoke(obj, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static FieldInfo Member(Type type, string name)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                    return field;
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>The output reports the program wrote to the mouse (output.txt lines).</summary>
+        public string[] OutputReports()
+        {
+            string file = Path.Combine(DevicePath, "output.txt");
+            if (!File.Exists(file))
+                return new string[0];
+            using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader reader = new StreamReader(stream))
+                return reader.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>The mouse sends an input report ("06 C3 02 12").</summary>
+        public void AppendInput(string hexLine)
+        {
+            File.AppendAllText(Path.Combine(DevicePath, "input.txt"), hexLine + "\n");
+        }
+
+        /// <summary>Waits up to ms for the condition (checked off the UI thread).</summary>
+        public static bool WaitFor(Func<bool> condition, int ms = 5000)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(50))
+                if (condition())
+                    return true;
+            return condition();
+        }
+
+        public void Dispose()
+        {
+            if (form != null && thread.IsAlive)
+            {
+                try
+                {
+                    Invoke(f =>
+                    {
+                        // Stop the profile-switch poll and close without FrmMain_FormClosing's hide/kill.
+                        typeof(FrmMain).GetField("endThread", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, true);
+                        f.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), f, "FrmMain_FormClosing");
+                        List<Form> others = new List<Form>();
+                        foreach (Form open in Application.OpenForms)
+                            if (open != f && !open.InvokeRequired)
+                                others.Add(open);
+                        foreach (Form open in others)
+                            open.Dispose();
+                        f.Close();
+                    });
+                }
+                catch (Exception)
+                {
+                }
+                thread.Join(10000);
+            }
+            Environment.SetEnvironmentVariable("X100_DEVICE", null);
+            try
+            {
+                if (DevicePath != null && Directory.Exists(DevicePath))
+                    Directory.Delete(DevicePath, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+}
