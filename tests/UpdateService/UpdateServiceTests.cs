@@ -33,12 +33,13 @@ namespace X100.Tests.UpdateService
                 server.Sql("insert into driverInfro values(1,'X100Driver','1.1.1','http://d/1','2026-01-01','old');"
                     + "insert into driverInfro values(2,'X100Driver','1.1.10','http://d/2','2026-02-01','ten');"
                     + "insert into driverInfro values(3,'X100Driver','1.2','http://d/3','2026-03-01','two');"
+                    + "insert into driverInfro values(5,'X100Driver','1.1.9','http://d/5','2026-01-15','nine');"
                     + "insert into driverInfro values(4,'Other','9.0','http://d/4','2026-03-01','other');");
 
                 XElement list = XElement.Parse(server.Post("", UpdateServiceServer.Form(UpdateInfro("1.1.2"))));
 
-                // 1.1.10 is newer than 1.1.2 by version, though not as text.
-                Assert.Equal(new[] { "1.2", "1.1.10" }, list.Elements().Select(d => d.Elements().Single(e => e.Name.LocalName == "driver_version").Value));
+                // 1.1.10 is newer than 1.1.2 and 1.1.9 by version, though not as text.
+                Assert.Equal(new[] { "1.2", "1.1.10", "1.1.9" }, list.Elements().Select(d => d.Elements().Single(e => e.Name.LocalName == "driver_version").Value));
                 Assert.Equal("two", list.Elements().First().Elements().Single(e => e.Name.LocalName == "driver_Memo").Value);
                 Assert.True(IsNil(server.Post("", UpdateServiceServer.Form(UpdateInfro("1.2")))));
             }

@@ -132,7 +132,7 @@ namespace Briteza.WcfServices.Services
             try
             {
                 conn.Open();
-                // Rows arrive newest first, so the list keeps descending version order.
+                // The rows are ordered by the version text, so the list is put in descending version order below.
                 comm.CommandText = "select * from driverInfro where driver_name=@DriverName order by driver_version desc";
                 comm.Parameters.AddWithValue("@DriverName", DriverName);
                 SqlDataReader reader = comm.ExecuteReader();
@@ -154,6 +154,7 @@ namespace Briteza.WcfServices.Services
                         list.Add(item);
                     }
                 }
+                list.Sort((a, b) => new Version(b.driver_version).CompareTo(new Version(a.driver_version)));
                 comm.Dispose();
                 conn.Close();
                 return list;
