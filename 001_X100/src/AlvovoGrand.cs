@@ -251,7 +251,7 @@ namespace X100
                         title = "提示";
                         message = "是否清除该宏命令?";
                     }
-                    if (QQMessageBox.Show(obj, message, title, QQMessageBoxIcon.Question, QQMessageBoxButtons.YesNo) == DialogResult.OK)
+                    if (QQMessageBox.Show(obj, message, title, QQMessageBoxIcon.Question, QQMessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         CmdWholeEntity entityTemp = commonClass.GetDefaultEntity(obj.opEntity.MouseButtonIndex);
                         commonClass.UpdateCmdData(oldEntity, entityTemp,tempSart.sendConfig);
@@ -638,6 +638,7 @@ namespace X100
             commonClass.SetImageListScrollVisible();
             commonClass.SetImageListScroll();
             tempCanAdd = new CmdContentEntity();
+            keyCode = -1; //LoadContent leaves keyCode on the last loaded key: its first press is no repeat
             // Any earlier hook is removed before a new one is installed, so only one keyboard hook
             // feeds this panel.
             tempSart.hid.UnInsertHook();
@@ -984,16 +985,15 @@ namespace X100
         {
             SetIsPressBackColor((int)KeyState.停止录制);
             listBoxEx.canDoubleClick = true;
-            // With no recording running, or no key seen yet, only the button image and
-            // double-click state change.
-            if (!makeStatus || keyCode == -1)
+            // With no recording running, only the button image and double-click state change.
+            if (!makeStatus)
                 return;
 
             makeStatus = false;
 
             // The last event is closed here with the time since it happened, since no later event
-            // will do it.
-            if (isRecordDelay)
+            // will do it (if a key was seen).
+            if (isRecordDelay && keyCode != -1)
             {
                 int spanTime = (int)((System.DateTime.Now.Ticks - startTime.Ticks) / 10000);
                 if (spanTime > 60000)
