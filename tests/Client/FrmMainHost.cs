@@ -174,16 +174,20 @@ namespace X100.Tests.Client
                 {
                     Invoke(f =>
                     {
-                        // Stop the profile-switch poll and close without FrmMain_FormClosing's hide/kill.
+                        // Stop the profile-switch poll; FrmMain_FormClosing (hide or kill) is never raised.
                         typeof(FrmMain).GetField("endThread", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, true);
-                        f.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), f, "FrmMain_FormClosing");
+                        // Every other form (settings, help, a pop-up or update prompt on its own thread) goes too.
                         List<Form> others = new List<Form>();
                         foreach (Form open in Application.OpenForms)
-                            if (open != f && !open.InvokeRequired)
+                            if (open != f)
                                 others.Add(open);
                         foreach (Form open in others)
-                            open.Dispose();
-                        f.Close();
+                            if (open.InvokeRequired)
+                                open.BeginInvoke((MethodInvoker)open.Dispose);
+                            else
+                                open.Dispose();
+                        // Dispose, not Close: Mono refuses WM_CLOSE while another thread's modal dialog is active.
+                        f.Dispose();
                     });
                 }
                 catch (Exception)
