@@ -22,6 +22,7 @@ namespace X100
         {
             InitializeComponent();
             SetStyles();
+            contextMenuMain.Items.Insert(2, new ToolStripMenuItem("消息列表", null, delegate { new FrmMessageList().Show(); }) { ForeColor = Color.White });
         }
         //显示到本地的图片
         public PictureBoxEx picEx = null;
@@ -1052,6 +1053,8 @@ namespace X100
                     for (int i = 0; i < pro.Length; i++)
                     {
                         proE = pro[i];
+                        // A process that exits after GetProcesses throws on ProcessName (Mono reads it late); skip it, not end the poll.
+                        try { if (proE.ProcessName == null) continue; } catch (InvalidOperationException) { continue; }
                         foreach (ConfigAppEntity item in this.liCongfigApp)
                         {
                             // ProcessName is the executable name without its extension, so AppName
