@@ -89,7 +89,7 @@ namespace X100
             this.Location = new Point(currentX, currentY);
 
             //弹出动画
-            AnimateWindow(this.Handle, 300, AW_SLIDE | AW_VER_NEGATIVE);
+            GenericHid.FileIO.AnimateWindow(this.Handle, 300, AW_SLIDE | AW_VER_NEGATIVE);
             Application.DoEvents();//强迫动画执行完毕 不然调用API太快 会出现动画还在做的时候就移动窗口，打开窗口时就会出现卡住的现象
             // The timer starts only after the slide-in, so the 10 seconds count from when the
             // popup is fully shown.
@@ -104,7 +104,7 @@ namespace X100
         private void FrmMessage_FormClosing(object sender, FormClosingEventArgs e)
         {
             //关闭动画
-            AnimateWindow(this.Handle, 600, AW_HIDE | AW_BLEND);
+            GenericHid.FileIO.AnimateWindow(this.Handle, 600, AW_HIDE | AW_BLEND);
         }
 
         /// <summary>
@@ -275,8 +275,8 @@ namespace X100
         {
             // Capture is released first so the system command sent next can take the pointer and
             // drag the borderless form.
-            ReleaseCapture();//释放鼠标捕捉
-            SendMessage(this.Handle, 0x0112, 0xF011, 0);
+            GenericHid.FileIO.ReleaseCapture();//释放鼠标捕捉
+            GenericHid.FileIO.SendMessage(this.Handle, 0x0112, 0xF011, 0);
         }
 
 

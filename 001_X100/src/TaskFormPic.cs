@@ -97,7 +97,7 @@ namespace X100
             this.Location = new Point(currentX, currentY);
 
             //从下往上
-            AnimateWindow(this.Handle, 300, AW_SLIDE + AW_VER_NEGATIVE);
+            FileIO.AnimateWindow(this.Handle, 300, AW_SLIDE + AW_VER_NEGATIVE);
 
             // Processes queued messages, such as repaints, right after the slide-in.
             Application.DoEvents();
@@ -118,7 +118,7 @@ namespace X100
         private void FrmMessage_FormClosing(object sender, FormClosingEventArgs e)
         {
             //结束关闭动画
-            AnimateWindow(this.Handle, 600, AW_HIDE | AW_BLEND);
+            FileIO.AnimateWindow(this.Handle, 600, AW_HIDE | AW_BLEND);
         }
 
         private void timerClose_Tick(object sender, EventArgs e)
@@ -191,10 +191,10 @@ namespace X100
         {
 
             //移动窗体
-            ReleaseCapture();           //释放鼠标捕获 
+            FileIO.ReleaseCapture();           //释放鼠标捕获 
             // 0x112 is WM_SYSCOMMAND and 0xF012 starts a caption-drag move. Releasing capture
             // first lets the system run the drag.
-            SendMessage(this.Handle, 0x112, 0xF012, 0);
+            FileIO.SendMessage(this.Handle, 0x112, 0xF012, 0);
 
         }
     }

@@ -147,6 +147,18 @@ namespace GenericHid
             return true;
         }
 
+        /// <summary>
+        /// Shows the window, or hides it with AW_HIDE (0x10000), at once: no animation here.
+        /// </summary>
+        public static bool AnimateWindow(IntPtr hwnd, int dateTime, int dwFlags)
+        {
+            Control c = ControlOf(hwnd);
+            if (c == null)
+                return false;
+            OnUiThread(c, delegate { c.Visible = (dwFlags & 0x10000) == 0; });
+            return true;
+        }
+
         public static IntPtr GetForegroundWindow()
         {
             Form form = Form.ActiveForm;

@@ -187,10 +187,10 @@ namespace AutoUpdate
         {
 
 
-            ReleaseCapture();           //释放鼠标捕获 
+            FileIO.ReleaseCapture();           //释放鼠标捕获 
             // Same caption-drag move as the pop-up, started from the background picture that fills
             // the form.
-            SendMessage(this.Handle, 0x112, 0xF012, 0);
+            FileIO.SendMessage(this.Handle, 0x112, 0xF012, 0);
 
         }
 
