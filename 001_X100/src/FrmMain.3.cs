@@ -91,9 +91,9 @@ namespace X100
                         content = "该配置文件已存在，是否覆盖原配置文件？";
                     }
 
-                    // The overwrite goes ahead only when the box returns OK. Any other result
+                    // The overwrite goes ahead only when the box returns Yes. Any other result
                     // returns and leaves the existing file untouched.
-                    if (ControlExs.QQMessageBox.Show(this, content, title, ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.YesNo) == DialogResult.OK)
+                    if (ControlExs.QQMessageBox.Show(this, content, title, ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         string title2;
                         string content2;
@@ -533,7 +533,7 @@ namespace X100
                     title = "提示";
                     content = "是否删除该配置文件？";
                 }
-                if (ControlExs.QQMessageBox.Show(this, content, title, ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.YesNo) == DialogResult.OK)
+                if (ControlExs.QQMessageBox.Show(this, content, title, ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // If the file is already gone, the slot and the app entry are left as they
                     // were.

@@ -1,5 +1,6 @@
 // Stand-in for CRD.WinUI.Misc.ContextMenuStrip (third-party skin library, not served by any
-// registry): a ContextMenuStrip whose image margin is drawn in colour only when IsMarginColor is set.
+// registry): a dark skinned ContextMenuStrip (the forms give its items white text) whose image margin is
+// drawn in colour only when IsMarginColor is set.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -16,6 +17,7 @@ namespace CRD.WinUI.Misc
             : base(container)
         {
             Renderer = new MarginRenderer();
+            BackColor = System.Drawing.Color.FromArgb(61, 60, 62);
         }
 
         /// <summary>
@@ -32,6 +34,12 @@ namespace CRD.WinUI.Misc
         /// </summary>
         private class MarginRenderer : ToolStripProfessionalRenderer
         {
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(e.ToolStrip.BackColor))
+                    e.Graphics.FillRectangle(brush, e.AffectedBounds);
+            }
+
             protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
             {
                 ContextMenuStrip menu = e.ToolStrip as ContextMenuStrip;
