@@ -15,6 +15,7 @@ namespace ControlExs
         private bool rightToLeftText;
         private DialogResult dialogResult = DialogResult.None;
         private int mouseButtonIndex;
+        private PictureBoxSizeMode sizeMode = PictureBoxSizeMode.Normal;
 
         public ImageButton()
         {
@@ -47,6 +48,20 @@ namespace ControlExs
         {
             get { return mouseButtonIndex; }
             set { mouseButtonIndex = value; }
+        }
+
+        /// <summary>
+        /// 图片显示方式；AutoSize时按钮保持设计器给的大小（即按钮图片的大小），图片拉伸到按钮大小，
+        /// 文字不会因图片缺失（空白占位图）而被裁掉
+        /// </summary>
+        public new PictureBoxSizeMode SizeMode
+        {
+            get { return sizeMode; }
+            set
+            {
+                sizeMode = value;
+                base.SizeMode = value == PictureBoxSizeMode.AutoSize ? PictureBoxSizeMode.StretchImage : value;
+            }
         }
 
         /// <summary>
