@@ -532,7 +532,12 @@ namespace X100
         {
             if (!File.Exists(url) && url.IndexOf("://") < 0)
                 url = "http://" + url;
-            Process.Start(url);
+            // Off Windows the desktop's opener is xdg-open, which Mono's Process.Start(url) never reaches
+            // (it throws "Cannot find the specified file" / "Access denied"), so it is started by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                Process.Start(url);
         }
 
         /// <summary>
