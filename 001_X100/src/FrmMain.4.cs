@@ -514,13 +514,16 @@ namespace X100
                             picHelp.BackColor = Color.Black;
                             picMin.BackColor = Color.Black;
                             picClose.BackColor = Color.Black;
+                            // Started without the mouse, Load returned before it built the handshake.
+                            Common.IsNewVer = hid.isNewVer;
+                            outputBufferTo = hid.isNewVer ? new byte[] { 6, 196, 1, 1, 0, 0, (byte)hid.wheelMode, 0 } : new byte[] { 6, 4, 1, (byte)hid.wheelMode, 1, 0, 0, 0 };
                             // The stored configuration is pushed to the mouse every time it
                             // connects.
                             SendConfigData();
                             if (!this.timer.Enabled)
                                 this.timer.Enabled = true;
-                            // t is started only when it is not already running.
-                            if (t.ThreadState != System.Threading.ThreadState.Running)
+                            // t is started only once; a sleeping poll is not Running and Start would throw.
+                            if (t.ThreadState == System.Threading.ThreadState.Unstarted)
                                 t.Start();
                         }
                         else

@@ -33,7 +33,7 @@ namespace X100.Tests.Client
         }
 
         [Fact]
-        public void StartWithoutTheMouseShowsTheNoDeviceBackground()
+        public void StartWithoutTheMouseShowsTheNoDeviceBackgroundUntilItIsPluggedIn()
         {
             using (FrmMainHost host = new FrmMainHost())
             {
@@ -43,6 +43,12 @@ namespace X100.Tests.Client
                 Assert.Equal(3, host.Invoke(f => f.Controls.GetChildIndex(FrmMainHost.FieldOf<PictureBox>(f, "picBack"))));
                 Assert.Equal(System.Drawing.Color.FromArgb(19, 15, 19), host.Invoke(f => FrmMainHost.FieldOf<Control>(f, "picHelp").BackColor));
                 Assert.Empty(host.OutputReports());
+
+                // Plugged in later: the configuration and then the handshake go out, the main background returns.
+                Directory.CreateDirectory(host.DevicePath);
+                Assert.True(FrmMainHost.WaitFor(() => host.OutputReports().Contains("06 C4 01 01 00 00 00 00")));
+                Assert.Equal(3, host.OutputReports().Count(r => r.StartsWith("06 CB")));
+                Assert.True(host.Invoke(f => f.Controls.GetChildIndex(FrmMainHost.FieldOf<PictureBox>(f, "picBack")) == f.Controls.Count - 1));
             }
         }
 
