@@ -610,6 +610,12 @@ namespace X100
                     temp.HoverImage = nowImage;
                     temp.Tag = nowConfigName;
                     temp.ToolTipText = relateApp;
+                    // A renamed active profile stays the sent one, under its new name.
+                    if (temp == picEx)
+                    {
+                        sendConfig = nowConfigName;
+                        Common.WriteDefaultConfig(defaultConfig + "|" + sendConfig);
+                    }
                 }
             }
             catch (Exception ex)
