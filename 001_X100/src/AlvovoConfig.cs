@@ -158,7 +158,8 @@ namespace X100
             {
                 string configName = Path.GetFileNameWithoutExtension(i.Name);
                 //将路径下除设备配置文件以外其他xml文件全部列出来
-                if (configName == "dataBase" || configName == "DefaultConfig" ||Common.IsDri(i) )
+                // The program's own settings files sit beside the profiles and are no profiles (as in LoadConfig).
+                if (configName == "dataBase" || configName == "DefaultConfig" || configName == "TaskNews" || configName == "UpdateInfro" ||Common.IsDri(i) )
                 {
                     continue;
                 }
