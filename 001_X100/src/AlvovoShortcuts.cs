@@ -109,6 +109,7 @@ namespace X100 {
                 // MouseLightIndex stores which way was chosen: 1 means the path box (way one), 2
                 // means the Internet address box. Only the matching text box is refilled.
                 chkWayOne.Checked = (oldEntity.CmdContent[0].MouseLightIndex == 1 ? 1 : 0) == 1;
+                chkWayTwo.Checked = !chkWayOne.Checked;
                 if (chkWayOne.Checked)
                     txtPath.Text = oldEntity.CmdContent[0].Content;
                 else

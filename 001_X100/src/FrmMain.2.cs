@@ -168,9 +168,10 @@ namespace X100
                     //是否程序锁住了，如果被锁住的话，就不能复制命令
                     if (IsAppLock())
                         return;
-                    // Source entity of the carried command. If it is missing, the next uses throw,
+                    // Source entity of the carried command: the library command (mode 0) with the carried
+                    // button's name and type. If it is missing, the next uses throw,
                     // and the catch logs it with nothing changed.
-                    CmdWholeEntity entityCmd = liCmdWholeEntity.Find(e1 => e1.MouseButtonIndex == btnCmd.MouseButtonIndex);//自己
+                    CmdWholeEntity entityCmd = liCmdWholeEntity.Find(e1 => e1.MouseButtonIndex == btnCmd.MouseButtonIndex && e1.mode == 0 && e1.cmdName == btnCmd.Text.Trim() && e1.cmdType == (int)btnCmd.Tag);//自己
                     int buttonIndex = GetMouseButtonIndex(picCommon.Name);//别人的原来命令
                     CmdWholeEntity newEntity=new CmdWholeEntity();
                     newEntity.MouseButtonIndex=buttonIndex;
