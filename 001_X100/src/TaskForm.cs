@@ -128,7 +128,7 @@ namespace X100
             if (Uri.TryCreate(taskEntity.linkUrl, UriKind.Absolute, out link)
                 && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
             {
-                System.Diagnostics.Process.Start(link.AbsoluteUri);
+                common.OPenIE(link.AbsoluteUri);
             }
             //统计点击
             string sendXml = BuildClickXml();

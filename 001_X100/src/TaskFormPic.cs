@@ -134,7 +134,7 @@ namespace X100
             // Only absolute http or https links are opened, but the click is reported either way.
             if (IsWebLink(taskEntity.linkUrl))
             {
-                Process.Start(taskEntity.linkUrl);
+                common.OPenIE(taskEntity.linkUrl);
             }
             string taskPostData = BuildClickXml();
 
