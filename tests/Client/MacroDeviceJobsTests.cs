@@ -198,15 +198,17 @@ namespace X100.Tests.Client
                     // Text goes through the clipboard; a macro recorded with delays is played back event by event.
                     Assign(host, Command(5, CMDType.TEXT, new CmdContentEntity { PortType = 2, CmdDetail = 250, Content = "hello x100" }));
                     host.AppendInput("06 C5 01 00");
-                    Assert.True(FrmMainHost.WaitFor(() => host.Invoke(f => Clipboard.GetText()) == "hello x100"));
+                    host.AppendInput("06 C5 02 00");
+                    Assert.True(FrmMainHost.WaitFor(() => lines().Length == 14));
+                    Assert.Equal("hello x100", host.Invoke(f => Clipboard.GetText()));
                     SetRecordDelay(host, true);
                     CmdWholeEntity macro = Command(4, CMDType.HONG_KEY, new CmdContentEntity { PortType = 2, KeyValue = 4, EventStatus = 1, EventTime = 50 });
                     macro.CmdContent.Add(new CmdContentEntity { PortType = 2, KeyValue = 4, EventStatus = 0, EventTime = 0 });
                     Assign(host, macro);
                     host.AppendInput("06 C5 02 00");
-                    Assert.True(FrmMainHost.WaitFor(() => lines().Length == 12));
+                    Assert.True(FrmMainHost.WaitFor(() => lines().Length == 18));
                     Assert.Equal(new[] { "vk=65 scan=30 flags=0", "vk=65 scan=30 flags=2", "vk=65 scan=30 flags=2", "vk=65 scan=30 flags=2" },
-                        lines().Skip(8).Select(l => l.Replace("keybd_event ", "")));
+                        lines().Skip(14).Select(l => l.Replace("keybd_event ", "")));
                 }
             }
             finally
