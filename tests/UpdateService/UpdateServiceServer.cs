@@ -66,7 +66,7 @@ namespace X100.Tests.UpdateService
         /// </summary>
         public string Sql(string sql)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + DbPath + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "-cmd \".timeout 5000\" \"" + DbPath + "\"");
             psi.UseShellExecute = false;
             psi.RedirectStandardInput = true;
             psi.RedirectStandardOutput = true;
