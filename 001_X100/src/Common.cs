@@ -530,7 +530,7 @@ namespace X100
         /// </summary>
         public void OPenIE(string url)
         {
-            if (!File.Exists(url) && url.IndexOf("://") < 0)
+            if (!File.Exists(url) && !Directory.Exists(url) && url.IndexOf("://") < 0)
                 url = "http://" + url;
             // Off Windows the desktop's opener is xdg-open, which Mono's Process.Start(url) never reaches
             // (it throws "Cannot find the specified file" / "Access denied"), so it is started by name.

@@ -640,7 +640,7 @@ namespace X100
             else
             {
                 if (File.Exists(entity.CmdContent[0].Content) || Directory.Exists(entity.CmdContent[0].Content))
-                    Process.Start(entity.CmdContent[0].Content);
+                    commonClass.OPenIE(entity.CmdContent[0].Content);
                 else
                     HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
             }

@@ -892,7 +892,7 @@ namespace X100
                     try
                     {
                         if (File.Exists(content) || Directory.Exists(content))
-                            Process.Start(content);
+                            commonClass.OPenIE(content);
                         else
                             HIDCommonClass.WriteInLog("打开文件或文件夹不存在！", 0);
                     }
