@@ -115,7 +115,10 @@ namespace X100
                             ControlExs.QQMessageBox.Show(this, content2, title2, ControlExs.QQMessageBoxIcon.Error, ControlExs.QQMessageBoxButtons.OK);
                             return;
                         }
-                        File.Copy(dlg.FileName, fileInxml, true);
+                        // A file chosen in the profile folder itself is already in place; copying it onto
+                        // itself would empty it (Mono) or throw.
+                        if (Path.GetFullPath(dlg.FileName).Replace('/', '\\') != Path.GetFullPath(fileInxml).Replace('/', '\\'))
+                            File.Copy(dlg.FileName, fileInxml, true);
                         IsSameConfig = true;
                     }
                     else

@@ -224,6 +224,14 @@ namespace X100.Tests.Client
                 Assert.Contains("IsLockApp=\"1\"", File.ReadAllText(common.GetConfFileName("shared.xml")));
                 Assert.True(host.Invoke(f => f.liCongfigApp.Single(a => a.ConfigFileName == "shared").IsLock));
                 Assert.Equal(2, host.Invoke(f => f.liCongfigApp.Count));
+
+                // Chosen from the profile folder itself: it stays as it was (no copy onto itself).
+                string own = File.ReadAllText(common.GetConfFileName("shared.xml"));
+                done = Post(host, "picImport_Click", null, EventArgs.Empty);
+                ChooseFile(host, null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", "shared.xml"));
+                Answer(host, DialogResult.Yes);
+                Assert.True(done.WaitOne(5000));
+                Assert.Equal(own, File.ReadAllText(common.GetConfFileName("shared.xml")));
             }
             Directory.Delete(dir, true);
             File.Delete(exe);
