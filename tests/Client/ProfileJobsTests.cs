@@ -110,7 +110,7 @@ namespace X100.Tests.Client
                 Assert.Contains("RelatedApp=\"" + Path.GetFileNameWithoutExtension(exe) + "\"", File.ReadAllText(file));
                 Assert.Equal("game", host.Invoke(f => Slot(f, "configTwo").Tag));
 
-                // Its own button 1 (wheel up in place of middle click) goes to the mouse on select.
+                // Its own button 1 (wheel down in place of middle click) goes to the mouse on select.
                 string xml = File.ReadAllText(file);
                 int at = xml.IndexOf("<SpecialKey>1</SpecialKey>");
                 File.WriteAllText(file, xml.Substring(0, at) + "<SpecialKey>16</SpecialKey>" + xml.Substring(at + 26));
