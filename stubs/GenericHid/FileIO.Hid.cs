@@ -40,8 +40,6 @@ namespace GenericHid
         public struct SP_DEVICE_INTERFACE_DATA
         {
             public int cbSize;
-            public Guid InterfaceClassGuid;
-            public int Flags;
             public IntPtr Reserved;
         }
 
@@ -54,7 +52,6 @@ namespace GenericHid
             public int Size;
             public ushort VendorID;
             public ushort ProductID;
-            public ushort VersionNumber;
         }
 
         public static void HidD_GetHidGuid(ref Guid HidGuid)
@@ -84,8 +81,6 @@ namespace GenericHid
                     return false;
             if (InterfaceClassGuid != hidGuid || MemberIndex < 0 || MemberIndex >= paths.Count)
                 return false;
-            DeviceInterfaceData.InterfaceClassGuid = InterfaceClassGuid;
-            DeviceInterfaceData.Flags = 1;
             DeviceInterfaceData.Reserved = new IntPtr(MemberIndex);
             return true;
         }
@@ -139,7 +134,6 @@ namespace GenericHid
                 return false;
             Attributes.VendorID = X100Device.VendorID;
             Attributes.ProductID = X100Device.ProductID;
-            Attributes.VersionNumber = (ushort)(device.IsNewVer ? 0x0200 : 0x0100);
             return true;
         }
 

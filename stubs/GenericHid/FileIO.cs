@@ -423,14 +423,6 @@ namespace GenericHid
         }
 
         /// <summary>
-        /// Every installed procedure is called by the stand-in itself, so nothing is left to pass on.
-        /// </summary>
-        public static int CallNextHookEx(int idHook, int nCode, int wParam, IntPtr lParam)
-        {
-            return 0;
-        }
-
-        /// <summary>
         /// Builds a KBDLLHOOKSTRUCT (vkCode, scanCode, flags, time, dwExtraInfo) from each key message.
         /// </summary>
         private class KeyboardFilter : IMessageFilter

@@ -45,9 +45,19 @@ namespace GenericHid
             get { return !closed && Directory.Exists(folder); }
         }
 
-        internal Dictionary<string, string> Settings()
+        /// <summary>
+        /// Feature report 6: [6, generation (1 new, 0 old), link (1 wired, 0 wireless),
+        /// polling interval in ms (1000 / rate), energy saving (1 on), 0, 0, 0], from device.txt.
+        /// </summary>
+        internal bool GetFeature(byte[] buffer, int length)
         {
+            if (!Present || length < 5 || buffer[0] != 6)
+                return false;
             Dictionary<string, string> settings = new Dictionary<string, string>();
+            settings["generation"] = "new";
+            settings["link"] = "wired";
+            settings["rate"] = "1000";
+            settings["energy"] = "0";
             string file = Path.Combine(folder, "device.txt");
             if (File.Exists(file))
             {
@@ -58,36 +68,14 @@ namespace GenericHid
                         settings[line.Substring(0, pos).Trim().ToLowerInvariant()] = line.Substring(pos + 1).Trim().ToLowerInvariant();
                 }
             }
-            return settings;
-        }
-
-        private string Setting(string key, string defaultValue)
-        {
-            string value;
-            return Settings().TryGetValue(key, out value) ? value : defaultValue;
-        }
-
-        internal bool IsNewVer
-        {
-            get { return Setting("generation", "new") != "old"; }
-        }
-
-        /// <summary>
-        /// Feature report 6: [6, generation (1 new, 0 old), link (1 wired, 0 wireless),
-        /// polling interval in ms (1000 / rate), energy saving (1 on), 0, 0, 0].
-        /// </summary>
-        internal bool GetFeature(byte[] buffer, int length)
-        {
-            if (!Present || length < 5 || buffer[0] != 6)
-                return false;
             int rate;
-            if (!int.TryParse(Setting("rate", "1000"), out rate) || rate <= 0)
+            if (!int.TryParse(settings["rate"], out rate) || rate <= 0)
                 rate = 1000;
             Array.Clear(buffer, 1, length - 1);
-            buffer[1] = (byte)(IsNewVer ? 1 : 0);
-            buffer[2] = (byte)(Setting("link", "wired") == "wireless" ? 0 : 1);
+            buffer[1] = (byte)(settings["generation"] != "old" ? 1 : 0);
+            buffer[2] = (byte)(settings["link"] == "wireless" ? 0 : 1);
             buffer[3] = (byte)Math.Max(1, 1000 / rate);
-            buffer[4] = (byte)(Setting("energy", "0") == "1" ? 1 : 0);
+            buffer[4] = (byte)(settings["energy"] == "1" ? 1 : 0);
             return true;
         }
 
