@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using ControlExs;
 using HIDClass.Entity;
@@ -17,41 +18,10 @@ namespace X100.Tests.Client
     {
         private static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
 
-        /// <summary>Runs a handler on the UI thread without waiting (it may show a modal dialog); the result tells when it has returned.</summary>
-        private static Func<bool> Post(FrmMainHost host, object target, string handler, params object[] args)
-        {
-            bool done = false;
-            host.Invoke(f => f.BeginInvoke((MethodInvoker)delegate
-            {
-                try { FrmMainHost.CallOn(target ?? f, handler, args); }
-                finally { done = true; }
-            }));
-            return () => done;
-        }
-
-        private static T Open<T>(FrmMainHost host) where T : Form
-        {
-            T form = null;
-            Assert.True(FrmMainHost.WaitFor(() => (form = host.Invoke(f => Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible))) != null));
-            return form;
-        }
-
-        /// <summary>Answers the open message box with the button that gives result; returns its message.</summary>
-        private static string Answer(FrmMainHost host, DialogResult result)
-        {
-            QQMessageBox box = Open<QQMessageBox>(host);
-            return host.Invoke(f =>
-            {
-                string text = box.Controls.OfType<Label>().Last().Text;
-                box.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
-                return text;
-            });
-        }
-
         /// <summary>Shows a command type's panel in the open editor, fills it (name, value pairs: text, or "+"/"-" for a check) and presses 确定.</summary>
         private static UserControl Sure(FrmMainHost host, int type, Action<UserControl> fill, params string[] values)
         {
-            AlvovoCommandEdit edit = Open<AlvovoCommandEdit>(host);
+            AlvovoCommandEdit edit = host.Open<AlvovoCommandEdit>();
             UserControl panel = host.Invoke(f =>
             {
                 FrmMainHost.CallOn(edit, "ShowPanel", type);
@@ -70,17 +40,17 @@ namespace X100.Tests.Client
                 }
                 return p;
             });
-            Post(host, panel, "btnSure_Click", null, EventArgs.Empty);
+            host.Post(panel, "btnSure_Click", null, EventArgs.Empty);
             return panel;
         }
 
         /// <summary>Opens the editor through a FrmMain handler and saves the filled panel; the editor must close.</summary>
         private static void Edit(FrmMainHost host, string handler, object sender, int type, Action<UserControl> fill, params string[] values)
         {
-            Func<bool> done = Post(host, null, handler, sender, sender is ImageButton ? Left : EventArgs.Empty);
+            ManualResetEvent done = host.Post(null, handler, sender, sender is ImageButton ? Left : EventArgs.Empty);
             Sure(host, type, fill, values);
-            if (!FrmMainHost.WaitFor(done, 3000))
-                Assert.Fail("editor refused: " + Answer(host, DialogResult.OK));
+            if (!done.WaitOne(3000))
+                Assert.Fail("editor refused: " + host.Answer(DialogResult.OK));
         }
 
         /// <summary>Records keys in the macro panel as the keyboard hook reports them.</summary>
@@ -117,11 +87,6 @@ namespace X100.Tests.Client
             return host.Invoke(f => FrmMainHost.FieldOf<Panel>(f, "plCommand").Controls.Cast<Control>().Select(b => b.Text + ":" + b.Tag).ToArray());
         }
 
-        private static List<CmdWholeEntity> Saved(FrmMainHost host)
-        {
-            return host.Invoke(f => new global::X100.Common().GetCommandFromXml("dataBase", true));
-        }
-
         private static ImageButton Button(FrmMainHost host, string name)
         {
             return host.Invoke(f => FrmMainHost.FieldOf<ImageButton>(f, name));
@@ -145,7 +110,7 @@ namespace X100.Tests.Client
                 Edit(host, "picAdd_Click", null, 5, null, "txtCmdName", "site", "chkWayTwo", "+", "txtAddress", "www.example.com");
                 Edit(host, "picAdd_Click", null, 6, null, "qqRadioButton15", "+");
                 Assert.Equal(new[] { "mac:1", "greet:2", "单击右键:3", "计算器:4", "site:5", "复制:6" }, Library(host));
-                Assert.Equal(new[] { "mac", "greet", "单击右键", "计算器", "site", "复制" }, Saved(host).Where(e => e.mode == 0).Select(e => e.cmdName));
+                Assert.Equal(new[] { "mac", "greet", "单击右键", "计算器", "site", "复制" }, host.SavedCommands().Where(e => e.mode == 0).Select(e => e.cmdName));
 
                 // Edit: the editor opens on the command's panel with its content; a hotkey may become a media command.
                 Select(host, "greet");
@@ -157,11 +122,11 @@ namespace X100.Tests.Client
 
                 // Delete: the OK/Cancel box's OK removes the command from the panel and the file.
                 Select(host, "单击右键");
-                Func<bool> deleted = Post(host, null, "picDel_Click", null, EventArgs.Empty);
-                Assert.Equal("是否删除该命令？", Answer(host, DialogResult.OK));
-                Assert.True(FrmMainHost.WaitFor(deleted));
+                ManualResetEvent deleted = host.Post(null, "picDel_Click", null, EventArgs.Empty);
+                Assert.Equal("是否删除该命令？", host.Answer(DialogResult.OK));
+                Assert.True(deleted.WaitOne(5000));
                 Assert.Equal(new[] { "mac:1", "greet:2", "计算器:4", "site:5", "静音:4" }, Library(host));
-                List<CmdWholeEntity> library = Saved(host).Where(e => e.mode == 0).ToList();
+                List<CmdWholeEntity> library = host.SavedCommands().Where(e => e.mode == 0).ToList();
                 Assert.Equal(new[] { "mac", "greet", "计算器", "site", "静音" }, library.Select(e => e.cmdName));
                 Assert.Equal(new[] { "Bye", "www.example.org" }, library.Where(e => e.cmdType == 2 || e.cmdType == 5).Select(e => e.CmdContent[0].Content));
             }
@@ -187,25 +152,25 @@ namespace X100.Tests.Client
                 host.Invoke(f => FrmMainHost.CallOn(f, "btnCommon_MouseEnter", back, EventArgs.Empty));
                 Assert.Equal("静音", back.Text);
                 Assert.Contains("06 CB 23 00 FF E2 00 00", host.OutputReports());
-                Assert.Equal("静音", Saved(host).Single(e => e.MouseButtonIndex == 3).cmdName);
+                Assert.Equal("静音", host.SavedCommands().Single(e => e.MouseButtonIndex == 3).cmdName);
 
                 // Reset one: the button's right-click menu 还原, answered Yes.
                 int sent = Count(host, "06 CB 13 02 00 00 00 00");
                 host.Invoke(f => FrmMainHost.CallOn(f, "btnCommon_MouseDown", back, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
-                Func<bool> reset = Post(host, null, "toolStripDelete_Click", null, EventArgs.Empty);
-                Assert.Equal("是否还原该命令？", Answer(host, DialogResult.Yes));
-                Assert.True(FrmMainHost.WaitFor(reset));
+                ManualResetEvent reset = host.Post(null, "toolStripDelete_Click", null, EventArgs.Empty);
+                Assert.Equal("是否还原该命令？", host.Answer(DialogResult.Yes));
+                Assert.True(reset.WaitOne(5000));
                 Assert.Equal("后退", back.Text);
                 Assert.Equal(sent + 1, Count(host, "06 CB 13 02 00 00 00 00"));
 
                 // Reset all (一键还原), answered Yes: the middle button is back to its default and sent.
                 sent = Count(host, "06 CB 11 01 00 00 00 00");
-                reset = Post(host, null, "picReAll_Click", null, EventArgs.Empty);
-                Assert.Equal("此操作将还原所有按键功能，是否继续？", Answer(host, DialogResult.Yes));
-                Assert.True(FrmMainHost.WaitFor(reset));
+                reset = host.Post(null, "picReAll_Click", null, EventArgs.Empty);
+                Assert.Equal("此操作将还原所有按键功能，是否继续？", host.Answer(DialogResult.Yes));
+                Assert.True(reset.WaitOne(5000));
                 Assert.Equal("单击中键", Button(host, "btnWheelMiddle").Text);
                 Assert.Equal(sent + 1, Count(host, "06 CB 11 01 00 00 00 00"));
-                Assert.Equal(new[] { "单击中键", "前进", "后退", "向上滚动", "向下滚动" }, Saved(host).Where(e => e.mode == 1).OrderBy(e => e.MouseButtonIndex).Select(e => e.cmdName));
+                Assert.Equal(new[] { "单击中键", "前进", "后退", "向上滚动", "向下滚动" }, host.SavedCommands().Where(e => e.mode == 1).OrderBy(e => e.MouseButtonIndex).Select(e => e.cmdName));
             }
         }
 
@@ -216,8 +181,8 @@ namespace X100.Tests.Client
             {
                 host.Start(true);
                 Edit(host, "picAdd_Click", null, 2, null, "txtCmdName", "greet", "txtContent", "Hello");
-                Func<bool> closed = Post(host, null, "picAdd_Click", null, EventArgs.Empty);
-                Func<int, string[], string> refusal = (type, values) => { Sure(host, type, null, values); return Answer(host, DialogResult.OK); };
+                ManualResetEvent closed = host.Post(null, "picAdd_Click", null, EventArgs.Empty);
+                Func<int, string[], string> refusal = (type, values) => { Sure(host, type, null, values); return host.Answer(DialogResult.OK); };
                 Assert.Equal("当前没有录制命令，请录制命令！", refusal(1, new string[0]));
                 Assert.Equal("请输入命令名称！", refusal(2, new[] { "txtCmdName", " ", "txtContent", "x" }));
                 Assert.Equal("请输入要复制的内容！", refusal(2, new[] { "txtCmdName", "n", "txtContent", "" }));
@@ -228,8 +193,8 @@ namespace X100.Tests.Client
                 Assert.Equal("该文件或文件夹不存在！", refusal(5, new[] { "isFolder", "-", "txtPath", "/no/such/file.exe" }));
                 Assert.Equal("输入的网址不能为空！", refusal(5, new[] { "chkWayTwo", "+", "txtAddress", "" }));
                 Assert.Equal("非合法的URL地址请重新输入！", refusal(5, new[] { "txtAddress", "not a url" }));
-                host.Invoke(f => FrmMainHost.CallOn(Open<AlvovoCommandEdit>(host), "picClose_Click", null, EventArgs.Empty));
-                Assert.True(FrmMainHost.WaitFor(closed));
+                host.Invoke(f => FrmMainHost.CallOn(host.Open<AlvovoCommandEdit>(), "picClose_Click", null, EventArgs.Empty));
+                Assert.True(closed.WaitOne(5000));
                 Assert.Equal(new[] { "greet:2" }, Library(host));
 
                 // Emptying a button's macro and answering the YesNo box's Yes gives the button its default back.
@@ -237,10 +202,10 @@ namespace X100.Tests.Client
                 Edit(host, "btnCommon_MouseDown", front, 1, Record(Keys.A), "txtCmdName", "a");
                 Assert.Equal("a", front.Text);
                 int sent = Count(host, "06 CB 12 04 00 00 00 00");
-                Func<bool> cleared = Post(host, null, "btnCommon_MouseDown", front, Left);
+                ManualResetEvent cleared = host.Post(null, "btnCommon_MouseDown", front, Left);
                 Sure(host, 1, p => FrmMainHost.CallOn(p, "btnClear_Click", null, EventArgs.Empty));
-                Assert.Equal("是否清除该宏命令?", Answer(host, DialogResult.Yes));
-                Assert.True(FrmMainHost.WaitFor(cleared));
+                Assert.Equal("是否清除该宏命令?", host.Answer(DialogResult.Yes));
+                Assert.True(cleared.WaitOne(5000));
                 Assert.Equal("前进", front.Text);
                 Assert.Equal(sent + 1, Count(host, "06 CB 12 04 00 00 00 00"));
             }

@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ControlExs;
+using HIDClass.Entity;
 using X100.Tests.Common;
+using Xunit;
 
 namespace X100.Tests.Client
 {
@@ -138,6 +142,44 @@ namespace X100.Tests.Client
                     return field;
             }
             throw new MissingFieldException(name);
+        }
+
+        /// <summary>Runs a handler of target (the form when null) on the UI thread without waiting (it may show a modal dialog); set when it returns.</summary>
+        public ManualResetEvent Post(object target, string handler, params object[] args)
+        {
+            ManualResetEvent done = new ManualResetEvent(false);
+            Invoke(f => f.BeginInvoke((MethodInvoker)delegate
+            {
+                try { CallOn(target ?? f, handler, args); }
+                finally { done.Set(); }
+            }));
+            return done;
+        }
+
+        /// <summary>Waits for a visible form of type T (e.g. a modal dialog a posted handler shows).</summary>
+        public T Open<T>() where T : Form
+        {
+            T open = null;
+            Assert.True(WaitFor(() => (open = Invoke(f => Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible))) != null));
+            return open;
+        }
+
+        /// <summary>Presses the open message box's button that gives result; returns its message.</summary>
+        public string Answer(DialogResult result)
+        {
+            QQMessageBox box = Open<QQMessageBox>();
+            return Invoke(f =>
+            {
+                string text = box.Controls.OfType<Label>().Last().Text;
+                box.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+                return text;
+            });
+        }
+
+        /// <summary>The profile's commands as the program reads them back from its file.</summary>
+        public List<CmdWholeEntity> SavedCommands()
+        {
+            return Invoke(f => new global::X100.Common().GetCommandFromXml("dataBase", true));
         }
 
         /// <summary>The output reports the program wrote to the mouse (output.txt lines).</summary>

@@ -39,8 +39,8 @@ namespace X100.Tests.Client
                 host.Start(true);
                 object before = host.Invoke(f => FrmMainHost.FieldOf<PictureBox>(f, "picGif").Image);
                 // picGif_Click shows the dialog modally, so it runs queued; the dialog is driven from here.
-                host.Form.BeginInvoke((MethodInvoker)delegate { FrmMainHost.CallOn(host.Form, "picGif_Click", null, EventArgs.Empty); });
-                Assert.True(FrmMainHost.WaitFor(() => host.Invoke(f => Application.OpenForms.OfType<LannerioLightSet>().Any(l => l.Visible))));
+                host.Post(null, "picGif_Click", null, EventArgs.Empty);
+                host.Open<LannerioLightSet>();
                 host.Invoke(f =>
                 {
                     LannerioLightSet light = Application.OpenForms.OfType<LannerioLightSet>().Single();

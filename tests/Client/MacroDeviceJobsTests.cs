@@ -106,18 +106,12 @@ namespace X100.Tests.Client
                 Assert.Contains(reports, r => r.StartsWith("06 CB 22 04 21 01"));
                 Assert.Contains(reports, r => r.StartsWith("06 CB 22 04 00 02"));
 
-                List<CmdWholeEntity> saved = SavedCommands(host);
+                List<CmdWholeEntity> saved = host.SavedCommands();
                 Assert.Equal(1, saved.Single(e => e.MouseButtonIndex == 1 && e.cmdName == "CA").cmdType);
                 CmdWholeEntity a2 = saved.Single(e => e.MouseButtonIndex == 2 && e.cmdName == "A2");
                 Assert.Equal(new[] { 1, 0 }, a2.CmdContent.Select(c => c.EventStatus));
                 Assert.InRange(a2.CmdContent[0].EventTime, 100, 60000);
             }
-        }
-
-        /// <summary>The profile as the program reads it back from its file.</summary>
-        private static List<CmdWholeEntity> SavedCommands(FrmMainHost host)
-        {
-            return host.Invoke(f => new global::X100.Common().GetCommandFromXml("dataBase", true));
         }
 
         [Fact]

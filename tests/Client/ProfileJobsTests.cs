@@ -18,37 +18,10 @@ namespace X100.Tests.Client
     {
         private readonly global::X100.Common common = new global::X100.Common();
 
-        /// <summary>Runs a handler on the UI thread without waiting (it shows a modal dialog); set when it returns.</summary>
-        private static ManualResetEvent Post(FrmMainHost host, string handler, params object[] args)
-        {
-            ManualResetEvent done = new ManualResetEvent(false);
-            host.Invoke(f => f.BeginInvoke((MethodInvoker)delegate { try { FrmMainHost.CallOn(f, handler, args); } finally { done.Set(); } }));
-            return done;
-        }
-
-        private static T Open<T>(FrmMainHost host) where T : Form
-        {
-            T form = null;
-            Assert.True(FrmMainHost.WaitFor(() => (form = host.Invoke(f => Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible))) != null));
-            return form;
-        }
-
-        /// <summary>Presses the open message box's button that gives result; returns its message.</summary>
-        private static string Answer(FrmMainHost host, DialogResult result)
-        {
-            QQMessageBox box = Open<QQMessageBox>(host);
-            return host.Invoke(f =>
-            {
-                string text = box.Controls.OfType<Label>().Last().Text;
-                box.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
-                return text;
-            });
-        }
-
         /// <summary>Fills the open AlvovoConfig (add or edit) and presses 确定.</summary>
         private static void Config(FrmMainHost host, ManualResetEvent done, string name, string exe, bool locked, string copyFrom = null)
         {
-            AlvovoConfig dlg = Open<AlvovoConfig>(host);
+            AlvovoConfig dlg = host.Open<AlvovoConfig>();
             host.Invoke(f =>
             {
                 FrmMainHost.FieldOf<TextBox>(dlg, "txtCmdName").Text = name;
@@ -105,7 +78,7 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(true);
-                Config(host, Post(host, "AddConfig_Click", null, EventArgs.Empty), "game", exe, false);
+                Config(host, host.Post(null, "AddConfig_Click", null, EventArgs.Empty), "game", exe, false);
                 string file = common.GetConfFileName("game.xml");
                 Assert.Contains("RelatedApp=\"" + Path.GetFileNameWithoutExtension(exe) + "\"", File.ReadAllText(file));
                 Assert.Equal("game", host.Invoke(f => Slot(f, "configTwo").Tag));
@@ -120,7 +93,7 @@ namespace X100.Tests.Client
 
                 // Edit: renamed and locked; the selected profile stays the sent one.
                 host.Invoke(f => f.temp = Slot(f, "configTwo"));
-                Config(host, Post(host, "toolConfigEdit_Click", null, EventArgs.Empty), "game2", exe, true);
+                Config(host, host.Post(null, "toolConfigEdit_Click", null, EventArgs.Empty), "game2", exe, true);
                 Assert.False(File.Exists(file));
                 Assert.Contains("IsLockApp=\"1\"", File.ReadAllText(common.GetConfFileName("game2.xml")));
                 Assert.Equal("game2", host.Invoke(f => Slot(f, "configTwo").Tag));
@@ -128,8 +101,8 @@ namespace X100.Tests.Client
                 Assert.Equal("dataBase|game2", Sent());
 
                 // Delete on Yes: file, slot and entry go, and the default profile is selected and sent again.
-                ManualResetEvent done = Post(host, "toolConfigDel_Click", null, EventArgs.Empty);
-                Assert.Equal("是否删除该配置文件？", Answer(host, DialogResult.Yes));
+                ManualResetEvent done = host.Post(null, "toolConfigDel_Click", null, EventArgs.Empty);
+                Assert.Equal("是否删除该配置文件？", host.Answer(DialogResult.Yes));
                 Assert.True(done.WaitOne(5000));
                 Assert.False(File.Exists(common.GetConfFileName("game2.xml")));
                 Assert.Null(host.Invoke(f => Slot(f, "configTwo").NormalImage));
@@ -147,7 +120,7 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(true);
-                Config(host, Post(host, "AddConfig_Click", null, EventArgs.Empty), "locked", exe, true);
+                Config(host, host.Post(null, "AddConfig_Click", null, EventArgs.Empty), "locked", exe, true);
                 Assert.Equal("dataBase|dataBase", Sent());
 
                 game = Process.Start(new ProcessStartInfo(exe, "60") { UseShellExecute = false });
@@ -155,8 +128,8 @@ namespace X100.Tests.Client
                 Assert.True(host.Invoke(f => f.picEx == Slot(f, "configTwo")));
 
                 // Pressing a button to change it: refused with the lock message, no editor.
-                ManualResetEvent done = Post(host, "btnCommon_MouseDown", host.Invoke(f => FrmMainHost.FieldOf<ImageButton>(f, "btnWheelMiddle")), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Assert.Equal("该配置文件相应的应用程序正在运行，配置文件已被锁定！", Answer(host, DialogResult.OK));
+                ManualResetEvent done = host.Post(null, "btnCommon_MouseDown", host.Invoke(f => FrmMainHost.FieldOf<ImageButton>(f, "btnWheelMiddle")), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal("该配置文件相应的应用程序正在运行，配置文件已被锁定！", host.Answer(DialogResult.OK));
                 Assert.True(done.WaitOne(5000));
                 Assert.False(host.Invoke(f => Application.OpenForms.OfType<AlvovoCommandEdit>().Any()));
 
@@ -175,10 +148,10 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(true);
-                Config(host, Post(host, "AddConfig_Click", null, EventArgs.Empty), "first", exe, false);
+                Config(host, host.Post(null, "AddConfig_Click", null, EventArgs.Empty), "first", exe, false);
 
-                ManualResetEvent done = Post(host, "AddConfig_Click", null, EventArgs.Empty);
-                AlvovoConfig dlg = Open<AlvovoConfig>(host);
+                ManualResetEvent done = host.Post(null, "AddConfig_Click", null, EventArgs.Empty);
+                AlvovoConfig dlg = host.Open<AlvovoConfig>();
                 // The default profile and "first"; not the program's settings files beside them.
                 Assert.Equal(new[] { "first", "默认配置文件" }, host.Invoke(f => FrmMainHost.FieldOf<ContextMenuStrip>(dlg, "contextMenu").Items.Cast<ToolStripItem>().Select(i => i.Text).OrderBy(t => t, StringComparer.Ordinal).ToArray()));
                 Config(host, done, "second", exe, true, "first");
@@ -201,25 +174,25 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(true);
-                Config(host, Post(host, "AddConfig_Click", null, EventArgs.Empty), "game", exe, false);
+                Config(host, host.Post(null, "AddConfig_Click", null, EventArgs.Empty), "game", exe, false);
                 host.Call("configCommon_MouseDown", host.Invoke(f => Slot(f, "configTwo")), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 
                 // Export writes the selected profile where the user chose (".xml" added).
-                ChooseFile(host, Post(host, "picOutput_Click", null, EventArgs.Empty), Path.Combine(dir, "shared"));
+                ChooseFile(host, host.Post(null, "picOutput_Click", null, EventArgs.Empty), Path.Combine(dir, "shared"));
                 string shared = Path.Combine(dir, "shared.xml");
                 Assert.Equal(File.ReadAllText(common.GetConfFileName("game.xml")), File.ReadAllText(shared));
 
                 // Import under its own name: copied into dataBase, next free slot, app entry added.
-                ChooseFile(host, Post(host, "picImport_Click", null, EventArgs.Empty), shared);
+                ChooseFile(host, host.Post(null, "picImport_Click", null, EventArgs.Empty), shared);
                 Assert.Equal("shared", host.Invoke(f => Slot(f, "configThree").Tag));
                 Assert.True(File.Exists(common.GetConfFileName("shared.xml")));
                 Assert.Equal(2, host.Invoke(f => f.liCongfigApp.Count));
 
                 // Again, changed: the overwrite is asked and done on Yes, the entry refreshed in place.
                 File.WriteAllText(shared, File.ReadAllText(shared).Replace("IsLockApp=\"0\"", "IsLockApp=\"1\""));
-                ManualResetEvent done = Post(host, "picImport_Click", null, EventArgs.Empty);
+                ManualResetEvent done = host.Post(null, "picImport_Click", null, EventArgs.Empty);
                 ChooseFile(host, null, shared);
-                Assert.Equal("该配置文件已存在，是否覆盖原配置文件？", Answer(host, DialogResult.Yes));
+                Assert.Equal("该配置文件已存在，是否覆盖原配置文件？", host.Answer(DialogResult.Yes));
                 Assert.True(done.WaitOne(5000));
                 Assert.Contains("IsLockApp=\"1\"", File.ReadAllText(common.GetConfFileName("shared.xml")));
                 Assert.True(host.Invoke(f => f.liCongfigApp.Single(a => a.ConfigFileName == "shared").IsLock));
@@ -227,9 +200,9 @@ namespace X100.Tests.Client
 
                 // Chosen from the profile folder itself: it stays as it was (no copy onto itself).
                 string own = File.ReadAllText(common.GetConfFileName("shared.xml"));
-                done = Post(host, "picImport_Click", null, EventArgs.Empty);
+                done = host.Post(null, "picImport_Click", null, EventArgs.Empty);
                 ChooseFile(host, null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", "shared.xml"));
-                Answer(host, DialogResult.Yes);
+                host.Answer(DialogResult.Yes);
                 Assert.True(done.WaitOne(5000));
                 Assert.Equal(own, File.ReadAllText(common.GetConfFileName("shared.xml")));
             }
