@@ -390,6 +390,14 @@ namespace X100
 
         private XmlNode GetCmdNode(XmlDocument doc, CmdWholeEntity entity)
         {
+            XmlDocument temp = new XmlDocument();
+            temp.LoadXml(ToXml(cmdSerializer, entity));
+            return doc.ImportNode(temp.DocumentElement, true);
+        }
+
+        //序列化为不带XML声明和命名空间的文本
+        private static string ToXml(XmlSerializer serializer, object obj)
+        {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("", "");
             XmlWriterSettings settings = new XmlWriterSettings();
@@ -397,11 +405,9 @@ namespace X100
             StringBuilder sb = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(sb, settings))
             {
-                cmdSerializer.Serialize(writer, entity, ns);
+                serializer.Serialize(writer, obj, ns);
             }
-            XmlDocument temp = new XmlDocument();
-            temp.LoadXml(sb.ToString());
-            return doc.ImportNode(temp.DocumentElement, true);
+            return sb.ToString();
         }
 
         private CmdWholeEntity GetCmdEntity(XmlNode node)
@@ -776,17 +782,7 @@ namespace X100
                 custom.cityCode = string.Empty;
                 custom.systemVersion = Environment.OSVersion.ToString();
                 custom.DriverVersion = driverInfroList[2];
-
-                XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
-                ns.Add("", "");
-                XmlWriterSettings settings = new XmlWriterSettings();
-                settings.OmitXmlDeclaration = true;
-                StringBuilder sb = new StringBuilder();
-                using (XmlWriter writer = XmlWriter.Create(sb, settings))
-                {
-                    new XmlSerializer(typeof(CustomEntity)).Serialize(writer, custom, ns);
-                }
-                OpenReadWithHttp(driverInfroList[0] + "PostCustomInfro", sb.ToString(), "utf-8");
+                OpenReadWithHttp(driverInfroList[0] + "PostCustomInfro", ToXml(new XmlSerializer(typeof(CustomEntity)), custom), "utf-8");
             }
             catch (Exception ex)
             {
