@@ -71,8 +71,8 @@ namespace X100
                     }
                     frmMain.hid.SetDataOut(outputBufferTo, true);
                 }
-                //iSRecordDelay每次从Advanced.xml读取
                 SaveAdvanced(wheelMode, chkRecordDelay.Checked);
+                frmMain.hid.iSRecordDelay = chkRecordDelay.Checked;
             }
             catch (Exception ex)
             {

@@ -1020,6 +1020,8 @@ namespace X100
             //选择节点
             XmlNode mode = doc.SelectSingleNode("//WheelMode");
             hid.wheelMode = int.Parse(mode.InnerText);
+            XmlNode delay = doc.SelectSingleNode("//RecordDelay");
+            hid.iSRecordDelay = delay != null && delay.InnerText.Trim() == "1";
 
             //判断是否是超越操作系统版本以上
             if (!IsHighSystemVersion)

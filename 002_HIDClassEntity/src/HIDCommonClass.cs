@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml;
 using HIDClass.Entity;
 using HIDClass.Enum;
 
@@ -71,6 +70,10 @@ namespace GenericHid
         /// </summary>
         public int isOpenLight;
         /// <summary>
+        /// 是否按下延迟方式录制宏（Advanced.xml 的 RecordDelay）
+        /// </summary>
+        public bool iSRecordDelay;
+        /// <summary>
         /// 当前配置的命令
         /// </summary>
         public List<CmdWholeEntity> liCmdWholeEntity;
@@ -100,28 +103,6 @@ namespace GenericHid
         private bool isNotifyRegistered;
         private int hookHandle;
         private FileIO.HookProc hookProc;
-
-        /// <summary>
-        /// 是否按下延迟方式录制宏（Advanced.xml 的 RecordDelay）
-        /// </summary>
-        public bool iSRecordDelay
-        {
-            get
-            {
-                string configFile;
-                if (!IsHighSystemVersion)
-                    configFile = AppDomain.CurrentDomain.BaseDirectory + @"dataBase\AppParameter\Advanced.xml";
-                else
-                    configFile = appParameterDri + @"\Advanced.xml";
-                if (!File.Exists(configFile))
-                    return false;
-                XmlDocument doc = new XmlDocument();
-                doc.XmlResolver = null;
-                doc.Load(configFile);
-                XmlNode node = doc.SelectSingleNode("//RecordDelay");
-                return node != null && node.InnerText.Trim() == "1";
-            }
-        }
 
         /// <summary>
         /// 查找并打开设备

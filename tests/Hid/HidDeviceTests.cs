@@ -94,11 +94,8 @@ namespace X100.Tests.Hid
         [Fact]
         public void ADelayRecordedMacroGoesOneEventAReport()
         {
-            File.WriteAllText(Path.Combine(dir, "Advanced.xml"), "<Root><WheelMode>0</WheelMode><RecordDelay>1</RecordDelay></Root>");
             HIDCommonClass hid = Plug();
-            hid.IsHighSystemVersion = true;
-            hid.appParameterDri = dir;
-            Assert.True(hid.iSRecordDelay);
+            hid.iSRecordDelay = true;
             List<CmdContentEntity> events = new List<CmdContentEntity>
             {
                 // Saved by an old-firmware install (11): the new firmware still gets 0xCB.
