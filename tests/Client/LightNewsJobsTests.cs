@@ -22,15 +22,6 @@ namespace X100.Tests.Client
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", name);
         }
 
-        /// <summary>Points the output's copy of the file (reset by host.Start) at the service.</summary>
-        private static void PointAt(string name, string xpath, string value)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(DataFile(name));
-            doc.SelectSingleNode(xpath).Value = value;
-            doc.Save(DataFile(name));
-        }
-
         [Fact]
         public void LightDialogSavesLightXmlSendsTheReportAndChangesThePicture()
         {
@@ -63,7 +54,7 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(false);
-                PointAt("UpdateInfro.xml", "//HttpURLAddress/@URL", server.Url);
+                server.PointAt(DataFile("UpdateInfro.xml"), "//HttpURLAddress/@URL", "");
                 server.Sql("insert into driverInfro values (1,'X100Driver','1.2.0','http://x/','2026-12-01','新增灯光模式');");
                 // FrmMain_Load runs the check on its own thread, as here.
                 Thread check = new Thread(() => FrmMainHost.CallOn(host.Form, "StartAutoUpdateHit"));
@@ -89,7 +80,7 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(false);
-                PointAt("UpdateInfro.xml", "//HttpURLAddress/@URL", server.Url);
+                server.PointAt(DataFile("UpdateInfro.xml"), "//HttpURLAddress/@URL", "");
                 host.Call("FrmMain_Load", null, EventArgs.Empty);
 
                 Assert.True(FrmMainHost.WaitFor(() => server.Sql("select DriverName from CustomInfro;") == "X100Driver"));
@@ -103,7 +94,7 @@ namespace X100.Tests.Client
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(false);
-                PointAt("TaskNews.xml", "//postIP/@value", server.Url + "GetTaskByPost");
+                server.PointAt(DataFile("TaskNews.xml"), "//postIP/@value", "GetTaskByPost");
                 server.Sql("insert into TaskList values (21,'标题','内容','',NULL,'1','2026-12-01 10:00:00','X100Driver');");
 
                 host.Call("timerTask_Tick", null, EventArgs.Empty);

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using X100.Tests.UpdateService;
 using Xunit;
 
 namespace X100.Tests.Common
@@ -12,32 +11,19 @@ namespace X100.Tests.Common
     using Common = global::X100.Common;
 
     /// <summary>
-    /// The news poll answered by UpdateService hosted in the test; the shipped TaskNews.xml is
-    /// pointed at it for the test and put back after.
+    /// The news poll, answered by UpdateService hosted in the test (TaskNews.xml pointed at it).
     /// </summary>
     [Collection(ServerCollection.Name)]
-    public class NewsTests : IDisposable
+    public class NewsTests : ServedFileTests
     {
-        private readonly UpdateServiceServer server;
-        private readonly string file;
-        private readonly string before;
-
         public NewsTests()
+            : base("TaskNews.xml", "//postIP/@value", "GetTaskByPost")
         {
-            AppBase.Ensure();
-            file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", "TaskNews.xml");
-            before = File.ReadAllText(file);
-            server = UpdateServiceServer.Start();
-            XmlDocument doc = new XmlDocument();
-            doc.Load(file);
-            doc.SelectSingleNode("//postIP/@value").Value = server.Url + "GetTaskByPost";
-            doc.Save(file);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            File.WriteAllText(file, before);
-            server.Dispose();
+            base.Dispose();
             foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
                 form.Dispose();
         }

@@ -1,7 +1,3 @@
-using System;
-using System.IO;
-using System.Xml;
-using X100.Tests.UpdateService;
 using Xunit;
 
 namespace X100.Tests.Common
@@ -9,32 +5,15 @@ namespace X100.Tests.Common
     using Common = global::X100.Common;
 
     /// <summary>
-    /// The update check and the registration, answered by UpdateService hosted in the test;
-    /// the shipped UpdateInfro.xml is pointed at it for the test and put back after.
+    /// The update check and the registration, answered by UpdateService hosted in the test
+    /// (UpdateInfro.xml pointed at it).
     /// </summary>
     [Collection(ServerCollection.Name)]
-    public class UpdateTests : IDisposable
+    public class UpdateTests : ServedFileTests
     {
-        private readonly UpdateServiceServer server;
-        private readonly string file;
-        private readonly string before;
-
         public UpdateTests()
+            : base("UpdateInfro.xml", "//HttpURLAddress/@URL", "")
         {
-            AppBase.Ensure();
-            file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", "UpdateInfro.xml");
-            before = File.ReadAllText(file);
-            server = UpdateServiceServer.Start();
-            XmlDocument doc = new XmlDocument();
-            doc.Load(file);
-            doc.SelectSingleNode("//HttpURLAddress/@URL").Value = server.Url;
-            doc.Save(file);
-        }
-
-        public void Dispose()
-        {
-            File.WriteAllText(file, before);
-            server.Dispose();
         }
 
         [Fact]

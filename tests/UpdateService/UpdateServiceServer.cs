@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.ServiceModel.Web;
 using System.Text;
 using System.Threading;
+using System.Xml;
 
 namespace X100.Tests.UpdateService
 {
@@ -96,6 +97,17 @@ namespace X100.Tests.UpdateService
                 client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
                 return client.UploadString(Url + route, body);
             }
+        }
+
+        /// <summary>
+        /// Points a client data file's service address (the node at xpath) at this server's route.
+        /// </summary>
+        public void PointAt(string file, string xpath, string route)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            doc.SelectSingleNode(xpath).Value = Url + route;
+            doc.Save(file);
         }
 
         /// <summary>
