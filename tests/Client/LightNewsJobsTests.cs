@@ -14,7 +14,6 @@ namespace X100.Tests.Client
     /// Jobs 8 (light), 12 (update prompt), 13 (registration) and 14 (news) through FrmMain's own
     /// handlers; the service is UpdateService hosted in the test.
     /// </summary>
-    [Collection(X100.Tests.Common.ServerCollection.Name)]
     public class LightNewsJobsTests
     {
         private static string DataFile(string name)
@@ -50,7 +49,7 @@ namespace X100.Tests.Client
         [Fact]
         public void UpdatePromptShowsTheNotesAndDontRemindWritesIsHit()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(false);
@@ -76,7 +75,7 @@ namespace X100.Tests.Client
         [Fact]
         public void LoadRegistersThisMachineWithTheService()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(false);
@@ -90,7 +89,7 @@ namespace X100.Tests.Client
         [Fact]
         public void NewTaskPopsUpAndTheTrayHistoryListsIt()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             using (FrmMainHost host = new FrmMainHost())
             {
                 host.Start(false);

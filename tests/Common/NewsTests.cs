@@ -13,7 +13,6 @@ namespace X100.Tests.Common
     /// <summary>
     /// The news poll, answered by UpdateService hosted in the test (TaskNews.xml pointed at it).
     /// </summary>
-    [Collection(ServerCollection.Name)]
     public class NewsTests : ServedFileTests
     {
         public NewsTests()

@@ -19,7 +19,7 @@ namespace X100.Tests.Common
             AppBase.Ensure();
             file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", name);
             before = File.ReadAllText(file);
-            server = UpdateServiceServer.Start();
+            server = new UpdateServiceServer();
             server.PointAt(file, xpath, route);
         }
 

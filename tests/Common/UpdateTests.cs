@@ -8,7 +8,6 @@ namespace X100.Tests.Common
     /// The update check and the registration, answered by UpdateService hosted in the test
     /// (UpdateInfro.xml pointed at it).
     /// </summary>
-    [Collection(ServerCollection.Name)]
     public class UpdateTests : ServedFileTests
     {
         public UpdateTests()

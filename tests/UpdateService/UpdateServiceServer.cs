@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel.Web;
 using System.Text;
-using System.Threading;
 using System.Xml;
 
 namespace X100.Tests.UpdateService
@@ -15,12 +14,11 @@ namespace X100.Tests.UpdateService
     /// The update service hosted in this process as examples/UpdateServiceHost hosts it: a
     /// WebServiceHost at the root of a free localhost port, on a fresh SQLite database made from
     /// Briteza's Schema.sql (copied beside the tests). The service reads the connection string
-    /// "SqlConnectionString" from this process's configuration, so one server runs at a time:
-    /// Start waits for the previous one to be disposed.
+    /// "SqlConnectionString" from this process's configuration, so one server runs at a time
+    /// (the test classes run one after another).
     /// </summary>
     public sealed class UpdateServiceServer : IDisposable
     {
-        private static readonly SemaphoreSlim oneAtATime = new SemaphoreSlim(1, 1);
         private readonly WebServiceHost host;
         private readonly string dir;
 
@@ -34,14 +32,7 @@ namespace X100.Tests.UpdateService
         /// </summary>
         public string DbPath { get; private set; }
 
-        public static UpdateServiceServer Start()
-        {
-            oneAtATime.Wait();
-            try { return new UpdateServiceServer(); }
-            catch { oneAtATime.Release(); throw; }
-        }
-
-        private UpdateServiceServer()
+        public UpdateServiceServer()
         {
             dir = Path.Combine(Path.GetTempPath(), "x100-update-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -120,15 +111,8 @@ namespace X100.Tests.UpdateService
 
         public void Dispose()
         {
-            try
-            {
-                host.Close();
-                Directory.Delete(dir, true);
-            }
-            finally
-            {
-                oneAtATime.Release();
-            }
+            host.Close();
+            Directory.Delete(dir, true);
         }
     }
 }

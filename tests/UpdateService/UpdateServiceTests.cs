@@ -28,7 +28,7 @@ namespace X100.Tests.UpdateService
         [Fact]
         public void UpdateCheckReturnsTheNewerDriversOfThatNameNewestFirst()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             {
                 server.Sql("insert into driverInfro values(1,'X100Driver','1.1.1','http://d/1','2026-01-01','old');"
                     + "insert into driverInfro values(2,'X100Driver','1.1.10','http://d/2','2026-02-01','ten');"
@@ -48,7 +48,7 @@ namespace X100.Tests.UpdateService
         [Fact]
         public void TaskPollReturnsTheNewestTaskWithItsImageAsBase64()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             {
                 server.Sql("insert into TaskList values(1,'old','c1','http://l/1',NULL,'1','2026-01-01 10:00:00','X100Driver');"
                     + "insert into TaskList values(2,'new','c2','http://l/2',X'89504E47','2','2026-02-01 10:00:00','X100Driver');");
@@ -64,7 +64,7 @@ namespace X100.Tests.UpdateService
         [Fact]
         public void CustomerIsRegisteredOncePerMacAddressAndDriver()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             {
                 Assert.Equal("1", XElement.Parse(server.Post("PostCustomInfro", UpdateServiceServer.Form(Custom))).Value);
                 Assert.Equal("-1", XElement.Parse(server.Post("PostCustomInfro", UpdateServiceServer.Form(Custom))).Value);
@@ -75,7 +75,7 @@ namespace X100.Tests.UpdateService
         [Fact]
         public void NewsClickIsStored()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             {
                 string click = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Root><taskID>2</taskID ><DriverName>X100Driver</DriverName >"
                     + "<MacAddress>00-11-22-33-44-55</MacAddress><CreatTime>2026-02-01 12:00:00</CreatTime></Root>";
@@ -88,7 +88,7 @@ namespace X100.Tests.UpdateService
         [Fact]
         public void SampleEmployeesAreServedAtAllAa()
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             using (WebClient client = new WebClient())
             {
                 XElement list = XElement.Parse(client.DownloadString(server.Url + "all/aa"));
@@ -112,7 +112,7 @@ namespace X100.Tests.UpdateService
         [InlineData("f=&", true)]
         public void TaskPollBodyIsStrippedToTheFieldValue(string body, bool nil)
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             {
                 server.Sql("insert into TaskList values(1,'t','c','http://l/1',NULL,'1','2026-01-01 10:00:00','X100Driver');");
 
@@ -128,7 +128,7 @@ namespace X100.Tests.UpdateService
         [InlineData("PostNewsClickInfro", "data=not xml&", "XML格式错误")]
         public void EmptyBodyAndBadXmlAreAnswered(string route, string body, string answer)
         {
-            using (UpdateServiceServer server = UpdateServiceServer.Start())
+            using (UpdateServiceServer server = new UpdateServiceServer())
             {
                 Assert.Equal(answer, XElement.Parse(server.Post(route, body)).Value);
             }
