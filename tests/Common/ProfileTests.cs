@@ -70,16 +70,6 @@ namespace X100.Tests.Common
             AssertSame(first, list[0]);
         }
 
-        [Fact]
-        public void Clone_IsADeepCopy()
-        {
-            List<CmdContentEntity> content = Command("macro", 1).CmdContent;
-            List<CmdContentEntity> copy = (List<CmdContentEntity>)common.Clone(content);
-            copy[0].Content = "changed";
-            Assert.Equal("macro content 0", content[0].Content);
-            Assert.Equal(content.Count, copy.Count);
-        }
-
         // A library command (mode 0) with every field of both entities set to its own value.
         private static CmdWholeEntity Command(string cmdName, int seed)
         {

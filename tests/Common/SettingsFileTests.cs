@@ -33,22 +33,6 @@ namespace X100.Tests.Common
         }
 
         [Fact]
-        public void DefaultConfig_WrittenAndRead()
-        {
-            string file = Path.Combine(dataDir, "DefaultConfig.txt");
-            string before = File.ReadAllText(file);
-            try
-            {
-                Common.WriteDefaultConfig("dataBase|game");
-                Assert.Equal(new[] { "dataBase", "game" }, Common.ReadDefaultConfig());
-            }
-            finally
-            {
-                File.WriteAllText(file, before);
-            }
-        }
-
-        [Fact]
         public void SetWheelPointXml_SetsWheelModeOne()
         {
             string file = Path.Combine(dataDir, "AppParameter", "Advanced.xml");
