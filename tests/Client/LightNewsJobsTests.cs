@@ -82,7 +82,8 @@ namespace X100.Tests.Client
                 server.PointAt(DataFile("UpdateInfro.xml"), "//HttpURLAddress/@URL", "");
                 host.Call("FrmMain_Load", null, EventArgs.Empty);
 
-                Assert.True(FrmMainHost.WaitFor(() => server.Sql("select DriverName from CustomInfro;") == "X100Driver"));
+                string mac = new global::X100.Common().getLocalMac();
+                Assert.True(FrmMainHost.WaitFor(() => server.Sql("select DriverName, MacAddress from CustomInfro;") == "X100Driver|" + mac));
             }
         }
 

@@ -5,8 +5,7 @@ namespace X100.Tests.Common
     using Common = global::X100.Common;
 
     /// <summary>
-    /// The update check and the registration, answered by UpdateService hosted in the test
-    /// (UpdateInfro.xml pointed at it).
+    /// The update check, answered by UpdateService hosted in the test (UpdateInfro.xml pointed at it).
     /// </summary>
     public class UpdateTests : ServedFileTests
     {
@@ -40,15 +39,6 @@ namespace X100.Tests.Common
 
             Assert.False(common.CheckNewSoftVersion());
             Assert.Null(common.ServerDriver);
-        }
-
-        [Fact]
-        public void GetCustomInfro_RegistersThisMachine()
-        {
-            Common common = new Common();
-            common.GetCustomInfro();
-
-            Assert.Equal("X100Driver|" + common.getLocalMac(), server.Sql("select DriverName, MacAddress from CustomInfro;"));
         }
     }
 }
