@@ -38,7 +38,6 @@ namespace ControlExs
             closeBox.Click += new EventHandler(closeBox_Click);
             Controls.Add(closeBox);
             toolTip = new ToolTip();
-            toolTip.SetToolTip(closeBox, closeName);
         }
 
         protected override void OnLoad(EventArgs e)
