@@ -15,7 +15,6 @@ namespace ControlExs
     {
         private const int WM_VSCROLL = 0x115;
         private const int SB_THUMBPOSITION = 4;
-        private const int SB_THUMBTRACK = 5;
 
         private Color bodyColor = SystemColors.Window;
         private Color descriptionColor = SystemColors.GrayText;
@@ -181,9 +180,8 @@ namespace ControlExs
 
         protected override void WndProc(ref Message m)
         {
-            // A WM_VSCROLL thumb message scrolls the list to the position in its high word.
-            int code = m.WParam.ToInt32() & 0xFFFF;
-            if (m.Msg == WM_VSCROLL && (code == SB_THUMBPOSITION || code == SB_THUMBTRACK))
+            // A WM_VSCROLL thumb-position message (the macro panel's scroll bar) scrolls the list to the position in its high word.
+            if (m.Msg == WM_VSCROLL && (m.WParam.ToInt32() & 0xFFFF) == SB_THUMBPOSITION)
             {
                 int pos = (short)((m.WParam.ToInt32() >> 16) & 0xFFFF);
                 if (pos >= 0 && pos < Items.Count)
