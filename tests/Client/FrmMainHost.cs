@@ -101,12 +101,6 @@ namespace X100.Tests.Client
             form.Invoke((MethodInvoker)delegate { f(form); });
         }
 
-        /// <summary>A private field of FrmMain (read on the UI thread).</summary>
-        public T Field<T>(string name)
-        {
-            return Invoke(f => (T)Member(typeof(FrmMain), name).GetValue(f));
-        }
-
         /// <summary>Calls a private method of FrmMain on the UI thread (e.g. a click handler).</summary>
         public object Call(string name, params object[] args)
         {

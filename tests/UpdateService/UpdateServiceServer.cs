@@ -21,28 +21,24 @@ namespace X100.Tests.UpdateService
     {
         private readonly WebServiceHost host;
         private readonly string dir;
+        private readonly string dbPath;
 
         /// <summary>
         /// The service's root, e.g. http://localhost:PORT/ (the routes hang under it).
         /// </summary>
         public string Url { get; private set; }
 
-        /// <summary>
-        /// The SQLite database file the service uses.
-        /// </summary>
-        public string DbPath { get; private set; }
-
         public UpdateServiceServer()
         {
             dir = Path.Combine(Path.GetTempPath(), "x100-update-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            DbPath = Path.Combine(dir, "update.db");
+            dbPath = Path.Combine(dir, "update.db");
             string baseDir = Path.GetDirectoryName(new Uri(typeof(UpdateServiceServer).Assembly.CodeBase).LocalPath);
             Sql(File.ReadAllText(Path.Combine(baseDir, "Schema.sql")));
 
             ConnectionStringSettingsCollection settings = ConfigurationManager.ConnectionStrings;
             settings.Remove("SqlConnectionString");
-            settings.Add(new ConnectionStringSettings("SqlConnectionString", "Data Source=" + DbPath));
+            settings.Add(new ConnectionStringSettings("SqlConnectionString", "Data Source=" + dbPath));
 
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -58,7 +54,7 @@ namespace X100.Tests.UpdateService
         /// </summary>
         public string Sql(string sql)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "-cmd \".timeout 5000\" \"" + DbPath + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "-cmd \".timeout 5000\" \"" + dbPath + "\"");
             psi.UseShellExecute = false;
             psi.RedirectStandardInput = true;
             psi.RedirectStandardOutput = true;
