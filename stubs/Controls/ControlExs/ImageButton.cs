@@ -51,8 +51,7 @@ namespace ControlExs
         }
 
         /// <summary>
-        /// 图片显示方式；AutoSize时按钮保持设计器给的大小（即按钮图片的大小），图片拉伸到按钮大小，
-        /// 文字不会因图片缺失（空白占位图）而被裁掉
+        /// 图片显示方式；AutoSize时按钮保持设计器给的大小（即按钮图片的大小），图片拉伸到按钮大小
         /// </summary>
         public new PictureBoxSizeMode SizeMode
         {

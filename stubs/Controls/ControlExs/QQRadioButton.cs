@@ -11,7 +11,7 @@ namespace ControlExs
     {
         public QQRadioButton()
         {
-            //皮肤控件自己绘制文字：System样式下Mono绘制的文字不会因控件高度（16）小于9pt字体的行高而整行消失
+            //System样式：Mono在16像素高的控件中也绘制出9pt字体的文字
             FlatStyle = FlatStyle.System;
         }
     }
