@@ -13,12 +13,9 @@ namespace X100.Tests.Common
     /// </summary>
     public class SettingsFileTests
     {
-        private readonly string dataDir;
-
         public SettingsFileTests()
         {
             AppBase.Ensure();
-            dataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase");
         }
 
         [Fact]
@@ -35,7 +32,7 @@ namespace X100.Tests.Common
         [Fact]
         public void SetWheelPointXml_SetsWheelModeOne()
         {
-            string file = Path.Combine(dataDir, "AppParameter", "Advanced.xml");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase", "AppParameter", "Advanced.xml");
             string before = File.ReadAllText(file);
             try
             {
