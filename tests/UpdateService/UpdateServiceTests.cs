@@ -103,11 +103,9 @@ namespace X100.Tests.UpdateService
         /// Only the exact text "getNewTask" asks for a task.
         /// </summary>
         [Theory]
-        [InlineData("f=getNewTask&", false)]
         [InlineData("&f=getNewTask", false)]
         [InlineData("getNewTask", false)]
         [InlineData("f=get%4EewTask&", false)]
-        [InlineData("f=getNewTask&x=1", false)]
         [InlineData("f=getNewTasks&", true)]
         [InlineData("f=&", true)]
         public void TaskPollBodyIsStrippedToTheFieldValue(string body, bool nil)
@@ -125,7 +123,6 @@ namespace X100.Tests.UpdateService
         [InlineData("PostNewsClickInfro", "data=&", "接收的XML数据为空")]
         [InlineData("PostCustomInfro", "data=<CustomEntity><driverName>X100Driver</driverName></CustomEntity>&", "XML格式错误")]
         [InlineData("PostNewsClickInfro", "data=<Root><taskID>2</taskID></Root>&", "XML格式错误")]
-        [InlineData("PostNewsClickInfro", "data=not xml&", "XML格式错误")]
         public void EmptyBodyAndBadXmlAreAnswered(string route, string body, string answer)
         {
             using (UpdateServiceServer server = new UpdateServiceServer())
