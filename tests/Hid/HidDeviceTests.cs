@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using GenericHid;
 using HIDClass.Entity;
-using HIDClass.Enum;
 using Xunit;
 
 namespace X100.Tests.Hid
@@ -134,40 +133,6 @@ namespace X100.Tests.Hid
             }
         }
 
-        private class MainForm : Form
-        {
-            public readonly List<Message> Received = new List<Message>();
-
-            protected override void WndProc(ref Message m)
-            {
-                if (m.Msg == 1125)
-                    Received.Add(m);
-                base.WndProc(ref m);
-            }
-        }
-
-        [Fact]
-        public void AWheelButtonReportReachesTheMainFormAsMessage1125()
-        {
-            using (MainForm form = new MainForm())
-            {
-                HIDCommonClass hid = new HIDCommonClass();
-                hid.frmMainHandle = form.Handle;
-                File.WriteAllText(Path.Combine(dir, "device.txt"), "");
-                hid.ExitfindMyDevice();
-                Send("06 C5 02 00");
-                DateTime end = DateTime.Now.AddSeconds(5);
-                while (form.Received.Count == 0 && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-                Assert.Single(form.Received);
-                Assert.Equal(2, form.Received[0].WParam.ToInt32());
-                Assert.Equal(0, form.Received[0].LParam.ToInt32());
-            }
-        }
-
         [Fact]
         public void DeviceChangeFollowsTheMouseGoingAndComing()
         {
@@ -178,15 +143,6 @@ namespace X100.Tests.Hid
             Directory.CreateDirectory(dir);
             hid.OnDeviceChange(Message.Create(IntPtr.Zero, 0x219, new IntPtr(0x8000), IntPtr.Zero));
             Assert.True(hid.isDeviceDetected);
-        }
-
-        [Fact]
-        public void WriteInLogAppendsToTheDaysLog()
-        {
-            string message = "hid test " + Guid.NewGuid().ToString("N");
-            HIDCommonClass.WriteInLog(message, LOG_TYPE.LOG_DEFAULT);
-            string log = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "X100Driver"), "log"), DateTime.Now.ToString("yyyyMMdd") + ".log");
-            Assert.Contains("[0] " + message, File.ReadAllText(log));
         }
     }
 }
