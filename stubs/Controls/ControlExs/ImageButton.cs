@@ -1,7 +1,6 @@
 // Stand-in for ControlExs.ImageButton (third-party skin library, not served by any registry):
 // a picture button that shows NormalImage, HoverImage under the pointer and DownImage while
-// pressed, draws its Text over the image, takes the focus and hands its DialogResult to the form.
-using System;
+// pressed, draws its Text over the image and takes the focus. The forms set its DialogResult (always None).
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -33,7 +32,7 @@ namespace ControlExs
         }
 
         /// <summary>
-        /// 点击时交给所在窗体的DialogResult
+        /// 按钮的DialogResult
         /// </summary>
         public DialogResult DialogResult
         {
@@ -77,14 +76,6 @@ namespace ControlExs
             if (e.Button == MouseButtons.Left && CanFocus)
                 Focus();
             base.OnMouseDown(e);
-        }
-
-        protected override void OnClick(EventArgs e)
-        {
-            Form form = FindForm();
-            if (form != null && dialogResult != DialogResult.None)
-                form.DialogResult = dialogResult;
-            base.OnClick(e);
         }
 
         protected override void OnPaint(PaintEventArgs pe)
