@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GenericHid;
 using HIDClass.Entity;
+using HIDClass.Enum;
 using Xunit;
 
 namespace X100.Tests.Hid
@@ -143,6 +144,15 @@ namespace X100.Tests.Hid
             Directory.CreateDirectory(dir);
             hid.OnDeviceChange(Message.Create(IntPtr.Zero, 0x219, new IntPtr(0x8000), IntPtr.Zero));
             Assert.True(hid.isDeviceDetected);
+        }
+
+        [Fact]
+        public void WriteInLogAppendsToTheDaysLog()
+        {
+            string message = "hid test " + Guid.NewGuid().ToString("N");
+            HIDCommonClass.WriteInLog(message, LOG_TYPE.LOG_DEFAULT);
+            string log = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "X100Driver"), "log"), DateTime.Now.ToString("yyyyMMdd") + ".log");
+            Assert.Contains("[0] " + message, File.ReadAllText(log));
         }
     }
 }
