@@ -213,11 +213,11 @@ namespace X100.Tests.Client
         [Fact]
         public void PrintFillsTheTemplateWithTheButtonsAndOpensItThroughXdgOpen()
         {
-            // A stand-in desktop opener first on PATH records what it is asked to open.
+            // A stand-in desktop opener first on PATH records what it is asked to open (whole, by a rename).
             string bin = Path.Combine(Path.GetTempPath(), "x100bin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(bin);
             string opened = Path.Combine(bin, "opened.txt");
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + ".part && mv " + opened + ".part " + opened + "\n");
             Process.Start(new ProcessStartInfo("chmod", "+x " + Path.Combine(bin, "xdg-open")) { UseShellExecute = false }).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
