@@ -53,23 +53,7 @@ namespace X100
                         frmMain.ReSetWheelDefault();
                     frmMain.hid.wheelMode = wheelMode;
                     //滚轮模式发送到鼠标，与启动时发送的一样
-                    byte[] outputBufferTo = new byte[8];
-                    outputBufferTo[0] = 6;
-                    if (frmMain.hid.isNewVer)
-                    {
-                        outputBufferTo[1] = 196;
-                        outputBufferTo[2] = 1;
-                        outputBufferTo[3] = 1;
-                        outputBufferTo[6] = (byte)wheelMode;
-                    }
-                    else
-                    {
-                        outputBufferTo[1] = 4;
-                        outputBufferTo[2] = 1;
-                        outputBufferTo[3] = (byte)wheelMode;
-                        outputBufferTo[4] = 1;
-                    }
-                    frmMain.hid.SetDataOut(outputBufferTo, true);
+                    frmMain.hid.SetDataOut(frmMain.GetHandshakeData(), true);
                 }
                 SaveAdvanced(wheelMode, chkRecordDelay.Checked);
                 frmMain.hid.iSRecordDelay = chkRecordDelay.Checked;

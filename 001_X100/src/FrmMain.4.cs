@@ -516,7 +516,7 @@ namespace X100
                             picClose.BackColor = Color.Black;
                             // Started without the mouse, Load returned before it built the handshake.
                             Common.IsNewVer = hid.isNewVer;
-                            outputBufferTo = hid.isNewVer ? new byte[] { 6, 196, 1, 1, 0, 0, (byte)hid.wheelMode, 0 } : new byte[] { 6, 4, 1, (byte)hid.wheelMode, 1, 0, 0, 0 };
+                            outputBufferTo = GetHandshakeData();
                             // The stored configuration is pushed to the mouse every time it
                             // connects.
                             SendConfigData();

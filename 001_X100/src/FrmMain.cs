@@ -705,24 +705,7 @@ namespace X100
                     return;
                 }
                 Common.IsNewVer = hid.isNewVer;
-                outputBufferTo[0] = 6;
-                if (hid.isNewVer)
-                {
-                    outputBufferTo[1] = 196;
-                    outputBufferTo[2] = 1;
-                    outputBufferTo[3] = 1;
-                    outputBufferTo[4] = (byte)0;
-                    outputBufferTo[5] = (byte)0;
-                    outputBufferTo[6] = (byte)hid.wheelMode;
-                    outputBufferTo[7] = 0;
-                }
-                else
-                {
-                    outputBufferTo[1] = 4;
-                    outputBufferTo[2] = 1;
-                    outputBufferTo[3] = (byte)hid.wheelMode;
-                    outputBufferTo[4] = (byte)1;
-                }
+                outputBufferTo = GetHandshakeData();
                 // The polling thread starts only after liCongfigApp has been filled by LoadConfig.
                 t.Start();
                 timer.Enabled = true;
@@ -993,6 +976,14 @@ namespace X100
             // Only readings that passed the rise filter are stored, so each later rise is measured
             // against the last value actually shown.
             lastTemp = temp;
+        }
+
+        /// <summary>
+        /// 握手数据：滚轮模式在新版固件的第6字节，旧版的第3字节
+        /// </summary>
+        public byte[] GetHandshakeData()
+        {
+            return hid.isNewVer ? new byte[] { 6, 196, 1, 1, 0, 0, (byte)hid.wheelMode, 0 } : new byte[] { 6, 4, 1, (byte)hid.wheelMode, 1, 0, 0, 0 };
         }
 
         /// <summary>
