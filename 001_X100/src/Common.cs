@@ -755,13 +755,8 @@ namespace X100
             }
             if (list == null || list.Count == 0)
                 return false;
-            //服务端按文本排序，这里按版本号取最新
+            //服务端按版本号从新到旧返回
             ServerDriver = list[0];
-            foreach (DriverEntity item in list)
-            {
-                if (new Version(item.driver_version) > new Version(ServerDriver.driver_version))
-                    ServerDriver = item;
-            }
             return true;
         }
 
