@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using ControlExs;
@@ -13,13 +12,6 @@ namespace X100
     {
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
-
-        [DllImport("user32.dll")]
-        private static extern bool AnimateWindow(IntPtr hwnd, int dateTime, int dwFlags);
-        [DllImport("user32.dll")]
-        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        [DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
 
         private System.ComponentModel.IContainer components = null;
 

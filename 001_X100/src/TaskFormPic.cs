@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using GenericHid;
@@ -20,15 +19,6 @@ namespace X100
 
         public const int WM_NCLBUTTONDOWN = 0xA1;                       //定义鼠标左键按下的消息 
         public const int HT_CAPTION = 0x2;                              //定义鼠标在标题栏的标识符 
-
-        [DllImport("user32.dll", EntryPoint = "AnimateWindow")]
-        private static extern bool AnimateWindow(IntPtr hwnd, int dateTime, int dwFlags);
-
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);//移动窗体需要使用此方法
-
-        [DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
 
         //动画效果
         int AW_ACTIVE = 0x20000;
@@ -191,10 +181,7 @@ namespace X100
         {
 
             //移动窗体
-            FileIO.ReleaseCapture();           //释放鼠标捕获 
-            // 0x112 is WM_SYSCOMMAND and 0xF012 starts a caption-drag move. Releasing capture
-            // first lets the system run the drag.
-            FileIO.SendMessage(this.Handle, 0x112, 0xF012, 0);
+            common.MoveForm(this.Handle);
 
         }
     }

@@ -42,10 +42,6 @@ namespace AutoUpdate
         string fileName;
 
 
-        [DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
 
         public CommonEntity.DriverEntity ServerDriver
         {
