@@ -507,6 +507,15 @@ namespace X100
         }
 
         /// <summary>
+        /// 进程名是否为name；取名前已退出的进程为false(Mono取名时才读，已退出的进程会抛异常)
+        /// </summary>
+        public static bool IsProcessNamed(Process pro, string name)
+        {
+            try { return pro.ProcessName == name; }
+            catch (InvalidOperationException) { return false; }
+        }
+
+        /// <summary>
         /// 系统类别：1 XP，2 Vista/7，3 Windows 8及以上，0 非Windows
         /// </summary>
         public static int GetSystem()

@@ -442,7 +442,7 @@ namespace X100
                         Process[] MyProcesses = Process.GetProcesses();//得到所有打开的进程
                         foreach (Process p in MyProcesses)
                         {
-                            if (p.ProcessName == conEntity.AppName)
+                            if (Common.IsProcessNamed(p, conEntity.AppName))
                             {
                                 if (liLanArr != null)
                                 {
@@ -681,7 +681,7 @@ namespace X100
                 Process[] MyProcesses = Process.GetProcesses();//得到所有打开的进程
                 foreach (Process p in MyProcesses)
                 {
-                    if (p.ProcessName == relateApp)
+                    if (Common.IsProcessNamed(p, relateApp))
                     {
                         entity.IsStart = true;
                         break;

@@ -176,7 +176,7 @@ namespace X100
                         // form. This loop only ever sets IsStart to true.
                         foreach (Process pro in Process.GetProcesses())
                         {
-                            if (pro.ProcessName == root.Attributes["RelatedApp"].Value.ToString())
+                            if (Common.IsProcessNamed(pro, root.Attributes["RelatedApp"].Value.ToString()))
                             {
 
                                 configAppEntity.IsStart = true;
@@ -598,7 +598,7 @@ namespace X100
                             // It ends true only when a matching process is found.
                             foreach (Process pro in Process.GetProcesses())
                             {
-                                if (pro.ProcessName == relateApp)
+                                if (Common.IsProcessNamed(pro, relateApp))
                                 {
 
                                     en.IsStart = true;
@@ -808,7 +808,7 @@ namespace X100
             configAppEntity.IsLock = isLockApp == "1" ? true : false;
             foreach (Process pro in Process.GetProcesses())
             {
-                if (pro.ProcessName == appName)
+                if (Common.IsProcessNamed(pro, appName))
                 {
 
                     configAppEntity.IsStart = true;

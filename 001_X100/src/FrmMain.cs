@@ -1042,20 +1042,20 @@ namespace X100
                 {
                     MethodInvoker lamock = null;
                     Process proE = null;
+                    List<ConfigAppEntity> running = new List<ConfigAppEntity>();
                     Process[] pro = Process.GetProcesses();
                     for (int i = 0; i < pro.Length; i++)
                     {
                         proE = pro[i];
-                        // A process that exits after GetProcesses throws on ProcessName (Mono reads it late); skip it, not end the poll.
-                        try { if (proE.ProcessName == null) continue; } catch (InvalidOperationException) { continue; }
                         foreach (ConfigAppEntity item in this.liCongfigApp)
                         {
                             // ProcessName is the executable name without its extension, so AppName
                             // must be stored the same way to match.
-                            if (proE.ProcessName == item.AppName)
+                            if (Common.IsProcessNamed(proE, item.AppName))
                             {
-                                // IsStart makes each configured program switch the profile only
-                                // once, not on every one-second poll.
+                                running.Add(item);
+                                // IsStart makes each configured program switch the profile once a
+                                // start, not on every one-second poll.
                                 if (!item.IsStart)
                                 {
                                     if (lamock == null)
@@ -1072,6 +1072,12 @@ namespace X100
                                 }
                             }
                         }
+                    }
+                    //已结束的程序下次启动时再切换
+                    foreach (ConfigAppEntity item in this.liCongfigApp)
+                    {
+                        if (!running.Contains(item))
+                            item.IsStart = false;
                     }
                     Thread.Sleep(1000);
                 }

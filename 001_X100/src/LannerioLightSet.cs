@@ -269,6 +269,9 @@ namespace X100
             }
 
             hid.SetDataOut(outputBuffer, true);
+            //之后发送的命令带上新的灯光
+            hid.lightIndex = colorIndex;
+            hid.isOpenLight = outputBuffer[4];
         }
         /// <summary>
         /// 退出保存参数

@@ -45,7 +45,7 @@ namespace X100.Tests.Client
         }
 
         /// <summary>Opens the editor through a FrmMain handler and saves the filled panel; the editor must close.</summary>
-        private static void Edit(FrmMainHost host, string handler, object sender, int type, Action<UserControl> fill, params string[] values)
+        internal static void Edit(FrmMainHost host, string handler, object sender, int type, Action<UserControl> fill, params string[] values)
         {
             ManualResetEvent done = host.Post(null, handler, sender, sender is ImageButton ? Left : EventArgs.Empty);
             Sure(host, type, fill, values);

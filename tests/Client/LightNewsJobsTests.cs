@@ -35,14 +35,19 @@ namespace X100.Tests.Client
                 {
                     LannerioLightSet light = Application.OpenForms.OfType<LannerioLightSet>().Single();
                     FrmMainHost.CallOn(light, "PicCommon_MouseDown", FrmMainHost.FieldOf<Control>(light, "picFour"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    FrmMainHost.FieldOf<RadioButton>(light, "rdClose").Checked = true;
                     FrmMainHost.FieldOf<RadioButton>(light, "rdWheelClose").Checked = true;
                     FrmMainHost.CallOn(light, "btnSure_Click", null, EventArgs.Empty);
                 });
 
                 Assert.True(FrmMainHost.WaitFor(() => host.Invoke(f => FrmMainHost.FieldOf<PictureBox>(f, "picGif").Image != before)));
                 XmlElement light = (XmlElement)Load(DataFile(@"AppParameter/light.xml")).SelectSingleNode("//LightParameter");
-                Assert.Equal("4|0|1", light.GetAttribute("Color") + "|" + light.GetAttribute("IsOpenLight") + "|" + light.GetAttribute("IsOpenWheelLight"));
-                Assert.Contains("06 CD 08 04 00 01 00 00", host.OutputReports());
+                Assert.Equal("4|1|1", light.GetAttribute("Color") + "|" + light.GetAttribute("IsOpenLight") + "|" + light.GetAttribute("IsOpenWheelLight"));
+                Assert.Contains("06 CD 08 04 01 01 00 00", host.OutputReports());
+
+                // A command set later on a wheel button sends its light report with the chosen light.
+                CommandJobsTests.Edit(host, "btnCommon_MouseDown", host.Invoke(f => FrmMainHost.FieldOf<Control>(f, "btnWheelPre")), 3, null, "qqRadioButton2", "+");
+                Assert.Contains("06 CD 08 04 01 00 01 00", host.OutputReports());
             }
         }
 

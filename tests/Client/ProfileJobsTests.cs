@@ -137,6 +137,14 @@ namespace X100.Tests.Client
                 game.Kill();
                 game.WaitForExit();
                 Assert.False((bool)host.Call("IsAppLock"));
+
+                // With the default profile chosen, the program's next start switches to its profile again.
+                host.Call("configCommon_MouseDown", host.Invoke(f => Slot(f, "configOne")), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal("dataBase|dataBase", Sent());
+                Assert.True(FrmMainHost.WaitFor(() => !host.Invoke(f => f.liCongfigApp.Single().IsStart)));
+                game = Process.Start(new ProcessStartInfo(exe, "60") { UseShellExecute = false });
+                Assert.True(FrmMainHost.WaitFor(() => Sent() == "dataBase|locked", 8000));
+                game.Kill();
             }
             File.Delete(exe);
         }
