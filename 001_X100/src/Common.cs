@@ -167,7 +167,7 @@ namespace X100
         /// <summary>
         /// 数据目录：8.1及以上系统在用户目录，否则在安装目录
         /// </summary>
-        private static string GetDataDir()
+        public static string GetDataDir()
         {
             if (IsHighSystemVersion())
                 return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\X100Driver\DataBase\";
