@@ -46,6 +46,19 @@ namespace X100.Tests.UpdateService
         }
 
         [Fact]
+        public void AFailedUpdateCheckReleasesTheDatabase()
+        {
+            using (UpdateServiceServer server = new UpdateServiceServer())
+            {
+                server.Sql("insert into driverInfro values(1,'X100Driver','1.x','http://d/1','2026-01-01','bad');");
+
+                Assert.True(IsNil(server.Post("", UpdateServiceServer.Form(UpdateInfro("1.1.2")))));
+                // The failed read holds no lock, so the database takes a write.
+                server.Sql("insert into driverInfro values(2,'X100Driver','1.2','http://d/2','2026-02-01','two');");
+            }
+        }
+
+        [Fact]
         public void TaskPollReturnsTheNewestTaskWithItsImageAsBase64()
         {
             using (UpdateServiceServer server = new UpdateServiceServer())

@@ -161,7 +161,7 @@ namespace Briteza.WcfServices.Services
             }
             catch (Exception)
             {
-                // On any exception the reader and connection are not closed here.
+                conn.Close();
                 return null;
             }
 
@@ -251,6 +251,7 @@ namespace Briteza.WcfServices.Services
             }
             catch (Exception)
             {
+                conn.Close();
                 return null;
             }
 
@@ -336,6 +337,7 @@ namespace Briteza.WcfServices.Services
             }
             catch (Exception)
             {
+                conn.Close();
                 return "-1";
             }
         }
@@ -404,6 +406,7 @@ namespace Briteza.WcfServices.Services
             }
             catch (Exception)
             {
+                conn.Close();
                 return "-1";
             }
         }
