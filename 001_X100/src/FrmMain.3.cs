@@ -61,6 +61,23 @@ namespace X100
                     return;
 
                 }
+                // The file is read as a profile before it is copied, so a file that is none (bad XML,
+                // no Root, a profile without its app or icon) never reaches the config folder.
+                try
+                {
+                    XmlDocument check = new XmlDocument();
+                    check.Load(dlg.FileName);
+                    XmlAttributeCollection checkAttributes = check.SelectSingleNode("//Root").Attributes;
+                    if (checkAttributes["RelatedAppPath"] != null && (checkAttributes["RelatedApp"] == null || checkAttributes["IsLockApp"] == null))
+                        throw new XmlException();
+                    if (checkAttributes["RelatedAppPath"] != null)
+                        new Bitmap(new MemoryStream(Convert.FromBase64String(checkAttributes["RelatedPic"].Value))).Dispose();
+                }
+                catch (Exception)
+                {
+                    ControlExs.QQMessageBox.Show(this, "该文件不是有效的配置文件，导入配置文件失败！", liLanArr != null ? liLanArr[4][1] : "提示", ControlExs.QQMessageBoxIcon.Error, ControlExs.QQMessageBoxButtons.OK);
+                    return;
+                }
                 // Only the file name is kept. The copy always lands in the app's own config
                 // folder, whatever folder it came from.
                 if (!IsHighSystemVersion)//低版本操作系统
@@ -152,11 +169,13 @@ namespace X100
                     string fileStringTemp = tempStr;
                     //配置文件图标
                     string temp = root.Attributes["RelatedPic"].Value.ToString();
-                    // RelatedPic holds the icon as Base64. A malformed value throws
-                    // FormatException, and nothing in this handler catches it.
+                    // RelatedPic holds the icon as Base64; it was checked before the copy.
                     byte[] bt = Convert.FromBase64String(temp);
                     MemoryStream ms = new MemoryStream(bt);
-                    Bitmap bmp = new Bitmap(ms);
+                    // A copy, so the bitmap does not read from the stream after it is closed.
+                    Bitmap bmp;
+                    using (Bitmap loaded = new Bitmap(ms))
+                        bmp = new Bitmap(loaded);
                     ms.Close();
                     //存储配置文件与程序关联表
 
@@ -670,7 +689,10 @@ namespace X100
                     AddConfigApp(root.Attributes["RelatedApp"].Value.ToString(), root.Attributes["IsLockApp"].Value.ToString(), Path.GetFileNameWithoutExtension(fsi.Name));
                     byte[] bt = Convert.FromBase64String(temp);
                     MemoryStream ms = new MemoryStream(bt);
-                    Bitmap bmp = new Bitmap(ms);
+                    // A copy, so the bitmap does not read from the stream after it is closed.
+                    Bitmap bmp;
+                    using (Bitmap loaded = new Bitmap(ms))
+                        bmp = new Bitmap(loaded);
                     ms.Close();
                     // AddConfigApp has already run, so profiles beyond the seventh still reach
                     // liCongfigApp even though they get no slot.

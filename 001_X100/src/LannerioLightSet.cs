@@ -279,8 +279,8 @@ namespace X100
         private void SaveConfig()
         {
             // The file keeps the Tag text itself, so LoadConfig can parse it straight back and
-            // compare it with Tag.
-            var colorStr = ActiveColorPanel.Tag.ToString();
+            // compare it with Tag. With no light file and no swatch clicked, the shipped colour 1 is kept.
+            var colorStr = ActiveColorPanel != null ? ActiveColorPanel.Tag.ToString() : PicOne.Tag.ToString();
             colorIndex = int.Parse(colorStr); ;
 
             var isOpen = rdOpen.Checked ? 0 : 1;

@@ -48,6 +48,15 @@ namespace X100.Tests.Client
                 // A command set later on a wheel button sends its light report with the chosen light.
                 CommandJobsTests.Edit(host, "btnCommon_MouseDown", host.Invoke(f => FrmMainHost.FieldOf<Control>(f, "btnWheelPre")), 3, null, "qqRadioButton2", "+");
                 Assert.Contains("06 CD 08 04 01 00 01 00", host.OutputReports());
+
+                // With no light file yet, OK without a swatch clicked keeps colour 1.
+                File.Delete(DataFile(@"AppParameter/light.xml"));
+                host.Post(null, "picGif_Click", null, EventArgs.Empty);
+                host.Open<LannerioLightSet>();
+                host.Invoke(f => FrmMainHost.CallOn(Application.OpenForms.OfType<LannerioLightSet>().Single(), "btnSure_Click", null, EventArgs.Empty));
+                Assert.True(FrmMainHost.WaitFor(() => File.Exists(DataFile(@"AppParameter/light.xml"))));
+                Assert.Equal("1", ((XmlElement)Load(DataFile(@"AppParameter/light.xml")).SelectSingleNode("//LightParameter")).GetAttribute("Color"));
+                Assert.Contains(host.OutputReports(), r => r.StartsWith("06 CD 08 01 "));
             }
         }
 

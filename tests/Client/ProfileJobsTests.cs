@@ -213,6 +213,15 @@ namespace X100.Tests.Client
                 host.Answer(DialogResult.Yes);
                 Assert.True(done.WaitOne(5000));
                 Assert.Equal(own, File.ReadAllText(common.GetConfFileName("shared.xml")));
+
+                // A file that is no profile is refused before it is copied.
+                string broken = Path.Combine(dir, "broken.xml");
+                File.WriteAllText(broken, "<Root RelatedAppPath=\"x.exe\"");
+                done = host.Post(null, "picImport_Click", null, EventArgs.Empty);
+                ChooseFile(host, null, broken);
+                Assert.Equal("该文件不是有效的配置文件，导入配置文件失败！", host.Answer(DialogResult.OK));
+                Assert.True(done.WaitOne(5000));
+                Assert.False(File.Exists(common.GetConfFileName("broken.xml")));
             }
             Directory.Delete(dir, true);
             File.Delete(exe);
