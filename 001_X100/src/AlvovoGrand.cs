@@ -254,6 +254,9 @@ namespace X100
                     if (QQMessageBox.Show(obj, message, title, QQMessageBoxIcon.Question, QQMessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         CmdWholeEntity entityTemp = commonClass.GetDefaultEntity(obj.opEntity.MouseButtonIndex);
+                        // LoadContent only captures oldEntity for a macro; another command is looked up here, as in SaveData.
+                        if (oldEntity == null)
+                            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
                         commonClass.UpdateCmdData(oldEntity, entityTemp,tempSart.sendConfig);
                         int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
                         // Inserting at the old index first and then removing the old entity keeps

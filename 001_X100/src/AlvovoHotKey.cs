@@ -123,8 +123,8 @@ namespace X100
                     tempSart.cmdType.cmdType = 6;
                     tempSart.cmdType.cmdName = GetCmdName(qqRadioBtn);
                 }
-                obj.DialogResult = DialogResult.OK;
                 SaveData();
+                obj.DialogResult = DialogResult.OK;
                 obj.Close();
             }
             catch (Exception ex)

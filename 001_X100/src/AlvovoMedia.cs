@@ -111,8 +111,8 @@ namespace X100
                 }
 
                 
-                obj.DialogResult = DialogResult.OK;
                 SaveData();
+                obj.DialogResult = DialogResult.OK;
                 obj.Close();
             }
             catch (Exception ex)

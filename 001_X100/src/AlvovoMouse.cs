@@ -373,9 +373,9 @@ namespace X100
                     tempSart.cmdType.cmdType = 3;
                     tempSart.cmdType.cmdName = temp.Text.Trim();
                 }
-                // DialogResult is set before saving, so it stays OK even when SaveData throws.
-                obj.DialogResult = DialogResult.OK;
+                // DialogResult is set after saving, so a failed save does not close with OK.
                 this.SaveData();
+                obj.DialogResult = DialogResult.OK;
                 obj.Close();
             }
             catch (Exception exc)

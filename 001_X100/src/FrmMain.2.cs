@@ -394,13 +394,13 @@ namespace X100
                     if (frmComEdit.ShowDialog() == DialogResult.OK)
                     {
                         // After OK, the new name and type are read from this form's cmdType. A
-                        // type of 0 clears the Tag.
+                        // type of 0 (a cleared macro) gives the default command's Tag 3, as a reset does.
                         btnGCommon.Text = cmdType.cmdName;
                         btnGCommon.ToolTipText = btnGCommon.Text;
                         if (cmdType.cmdType != 0)
                             btnGCommon.Tag = cmdType.cmdType;
                         else
-                            btnGCommon.Tag = null;
+                            btnGCommon.Tag = 3;
                     }
                 }
                 else//右键
@@ -639,7 +639,7 @@ namespace X100
                 if (cmdType.cmdType != 0)
                     btnGCommon.Tag = cmdType.cmdType;
                 else
-                    btnGCommon.Tag = null;
+                    btnGCommon.Tag = 3;
             }
 
 

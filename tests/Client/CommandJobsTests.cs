@@ -208,6 +208,13 @@ namespace X100.Tests.Client
                 Assert.True(cleared.WaitOne(5000));
                 Assert.Equal("前进", front.Text);
                 Assert.Equal(sent + 1, Count(host, "06 CB 12 04 00 00 00 00"));
+
+                // The cleared button opens again, and holding its default command, is cleared the same way.
+                cleared = host.Post(null, "btnCommon_MouseDown", front, Left);
+                Sure(host, 1, null);
+                Assert.Equal("是否清除该宏命令?", host.Answer(DialogResult.Yes));
+                Assert.True(cleared.WaitOne(5000));
+                Assert.Equal(sent + 2, Count(host, "06 CB 12 04 00 00 00 00"));
             }
         }
     }
