@@ -207,11 +207,13 @@ namespace X100
                 // attribute. It is also returned to the main form below.
                 Icon gameIcon = Common.GetFileIcon(txtPath.Text.Trim()); //获取文件图标
                 Image nowImage = gameIcon.ToBitmap();
+                gameIcon.Dispose();
                 MemoryStream stream = new MemoryStream();
                 byte[] bytes = null;
                 nowImage.Save(stream, ImageFormat.Png);
 
-                bytes = stream.GetBuffer();
+                bytes = stream.ToArray();
+                stream.Close();
                 string processPic = Convert.ToBase64String(bytes); //图片编码(用于储存)
 
                 String xmlconPath = txtCmdName.Text.Trim() + ".xml";
@@ -225,8 +227,8 @@ namespace X100
                     configPath = lannerioStart.configDir + @"\" + xmlconPath;
                 }
               
-                // The name must be unique only when adding. Returning here keeps the dialog open
-                // so the user can rename.
+                // A name taken by another profile is refused, here when adding and below when
+                // editing. Returning keeps the dialog open so the user can rename.
                 if (addConfig == true) //若从前台新建配置文件:将图片位置及配置名等信息写入新的配置文件中
                 {
                     if (File.Exists(configPath))
@@ -272,6 +274,15 @@ namespace X100
                         else
                         {
                             configPath1 = lannerioStart.configDir + @"\" + lannerioStart.temp.Tag.ToString() + ".xml";
+                        }
+                        // A new name must be unique as when adding; nothing is saved before that is checked.
+                        if (!string.Equals(configPath1, configPath, StringComparison.OrdinalIgnoreCase) && File.Exists(configPath))
+                        {
+                            if (lannerioStart.liLanArr != null)
+                                ControlExs.QQMessageBox.Show(this, lannerioStart.liLanArr[4][30], lannerioStart.liLanArr[4][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.OK);
+                            else
+                                ControlExs.QQMessageBox.Show(this, "已存在相同名称的文件，请重新命名！", "提示", ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.OK);
+                            return;
                         }
                         XmlDocument xd = new XmlDocument();
                         xd.Load(configPath1);
@@ -407,9 +418,9 @@ namespace X100
                 string extension = Path.GetExtension(appPath);
                 string[] arrFile = { ".exe" };
                 processStr = Path.GetFileNameWithoutExtension(appPath);
-                // The comparison is case-sensitive, so "GAME.EXE" is refused. processStr is set
-                // even for a refused file.
-                if (!arrFile.Contains(extension))
+                // The comparison ignores case, so "GAME.EXE" is taken. processStr is set even for a
+                // refused file.
+                if (!arrFile.Contains(extension, StringComparer.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("仅能打开exe格式的文件！");
                     return;

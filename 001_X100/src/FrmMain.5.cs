@@ -170,7 +170,7 @@ namespace X100
             }
             catch (Exception e)
             {
-
+                HIDCommonClass.WriteInLog("执行按键命令异常：" + e.ToString(), 0);
             }
         }
         /// <summary>

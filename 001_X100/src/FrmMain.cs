@@ -805,11 +805,11 @@ namespace X100
                 //温度显示
                 else if (data[3] == 3)
                 {
-                    // Report type 3 carries the battery reading in byte 4. BatteryShow runs
-                    // asynchronously on the UI thread.
+                    // Report type 3 carries the battery reading in bytes 4 (high) and 5 (low), as the
+                    // power report does. BatteryShow runs asynchronously on the UI thread.
                     this.BeginInvoke((MethodInvoker)delegate()
                     {
-                        BatteryShow(data[4]);
+                        BatteryShow((data[4] << 8) | data[5]);
                     });
                 }
 
@@ -828,8 +828,8 @@ namespace X100
                             };
                             this.Invoke(method);
                         }
-                        //如果线程没运行则运行它
-                        if (!(this.t.ThreadState == System.Threading.ThreadState.Running))
+                        //如果线程没运行则运行它(只启动一次；休眠中的线程不是Running，再次Start会抛异常)
+                        if (this.t.ThreadState == System.Threading.ThreadState.Unstarted)
                             this.t.Start();
                     }
                     else//判断连接方式是否变化
@@ -1047,7 +1047,8 @@ namespace X100
                     for (int i = 0; i < pro.Length; i++)
                     {
                         proE = pro[i];
-                        foreach (ConfigAppEntity item in this.liCongfigApp)
+                        // A copy, since the UI thread may add or remove profiles while this runs.
+                        foreach (ConfigAppEntity item in this.liCongfigApp.ToArray())
                         {
                             // ProcessName is the executable name without its extension, so AppName
                             // must be stored the same way to match.
@@ -1074,7 +1075,7 @@ namespace X100
                         }
                     }
                     //已结束的程序下次启动时再切换
-                    foreach (ConfigAppEntity item in this.liCongfigApp)
+                    foreach (ConfigAppEntity item in this.liCongfigApp.ToArray())
                     {
                         if (!running.Contains(item))
                             item.IsStart = false;
@@ -1084,7 +1085,7 @@ namespace X100
             }
             catch (Exception ex)
             {
-
+                HIDCommonClass.WriteInLog("自动切换配置异常：" + ex.ToString(), 0);
             }
         }
         /// <summary>

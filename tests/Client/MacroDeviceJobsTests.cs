@@ -234,6 +234,11 @@ namespace X100.Tests.Client
                 Assert.True(FrmMainHost.WaitFor(() => host.Invoke(f => shown.Count) == 2));
                 Assert.Equal(new[] { "电量56%", "电量11%" }, host.Invoke(f => shown.ToArray()));
                 Assert.Equal("电量:11%", host.Invoke(f => FrmMainHost.FieldOf<NotifyIcon>(f, "notify").Text));
+
+                // A type-3 data report carries the reading in bytes 4 and 5: 530 shows 100%.
+                host.AppendInput("06 00 00 03 02 12 00 00");
+                Assert.True(FrmMainHost.WaitFor(() => host.Invoke(f => shown.Count) == 3));
+                Assert.Equal("电量100%", host.Invoke(f => shown[2]));
             }
         }
 

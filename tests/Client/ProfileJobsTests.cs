@@ -169,6 +169,18 @@ namespace X100.Tests.Client
                 Assert.Equal(first.Substring(first.IndexOf("<CmdWholeEntity>")), second.Substring(second.IndexOf("<CmdWholeEntity>")));
                 Assert.Contains("IsLockApp=\"1\"", second);
                 Assert.Equal("second", host.Invoke(f => Slot(f, "configThree").Tag));
+
+                // Renaming it onto the other profile's name is refused before anything is saved.
+                host.Invoke(f => f.temp = Slot(f, "configThree"));
+                done = host.Post(null, "toolConfigEdit_Click", null, EventArgs.Empty);
+                dlg = host.Open<AlvovoConfig>();
+                host.Invoke(f => FrmMainHost.FieldOf<TextBox>(dlg, "txtCmdName").Text = "first");
+                host.Post(dlg, "btnSure_Click", null, EventArgs.Empty);
+                Assert.Equal("已存在相同名称的文件，请重新命名！", host.Answer(DialogResult.OK));
+                Assert.Equal(first, File.ReadAllText(common.GetConfFileName("first.xml")));
+                Assert.Equal(second, File.ReadAllText(common.GetConfFileName("second.xml")));
+                host.Invoke(f => dlg.Close());
+                Assert.True(done.WaitOne(5000));
             }
             File.Delete(exe);
         }

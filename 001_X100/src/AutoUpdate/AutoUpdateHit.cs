@@ -125,6 +125,8 @@ namespace AutoUpdate
 
 
                 }
+                if (subKey != null)
+                    subKey.Close();
 
             }
             catch (System.Exception e)
@@ -156,8 +158,8 @@ namespace AutoUpdate
 
                 if (!File.Exists(xmlPath))
                 {
-                    // With no settings file the form stays open, because the close below is
-                    // skipped.
+                    // With no settings file there is nothing to store; the prompt still closes.
+                    this.Close();
                     return;
                 }
 
