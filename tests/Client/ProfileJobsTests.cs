@@ -45,7 +45,11 @@ namespace X100.Tests.Client
                 List<Control> all = new List<Control>();
                 for (int i = -1; i < all.Count; i++)
                     all.AddRange((i < 0 ? dlg : all[i]).Controls.Cast<Control>());
-                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                // Without the dialog's remembered names the text matches no item, so Mono does not
+                // select it all and scroll, which now and then waits forever for an X expose event.
+                ComboBox name = all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Items.Clear();
+                name.Text = path;
                 all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });
             if (done != null)
