@@ -68,7 +68,6 @@ namespace Briteza.WcfServices.Services
             // first. When there is an '&' after the '=', the text between the first '=' and the
             // last '&' is kept. For example "data=<a/>&x" gives "<a/>". A body that starts with
             // '&' keeps everything after the first '='. A body with no '=' is passed on unchanged.
-            string soapRequestString = string.Empty;
             List<DriverEntity> list = null;
             StreamReader sr = new StreamReader(content);
             string requestString = sr.ReadToEnd();
@@ -116,8 +115,7 @@ namespace Briteza.WcfServices.Services
             arValue.Add(xn.Attributes["DriverVersion"].Value);
             // Index 1 is the driver name and index 2 is the installed version. This follows the
             // order of the Add calls above.
-            List<DriverEntity> list = GetDriverData(arValue[1], arValue[2]);
-            return list;
+            return GetDriverData(arValue[1], arValue[2]);
         }
         private List<DriverEntity> GetDriverData(string DriverName, string DriverVersion)
         {
@@ -128,7 +126,6 @@ namespace Briteza.WcfServices.Services
             DriverEntity item = null;
 
             comm.Connection = conn;
-            string result = string.Empty;
             try
             {
                 conn.Open();
@@ -177,7 +174,6 @@ namespace Briteza.WcfServices.Services
         /// <returns></returns>
         public TaskEntity GetTaskByPost(Stream content)
         {
-            string soapRequestString = string.Empty;
             TaskEntity task = null;
             StreamReader sr = new StreamReader(content);
             string requestString = sr.ReadToEnd();
@@ -204,15 +200,14 @@ namespace Briteza.WcfServices.Services
         public TaskEntity GetTaskFromXml(String data)
         {
             TaskEntity task = null;
-            string xmlData = data;
             // The only accepted request is the exact text "getNewTask". Any other text gives null.
-            if (xmlData == "getNewTask")
+            if (data == "getNewTask")
             {
-                task = GetDriverData();
+                task = GetTaskData();
             }
             return task;
         }
-        private TaskEntity GetDriverData()
+        private TaskEntity GetTaskData()
         {
             string connstring = ConfigurationManager.ConnectionStrings["SqlConnectionString"].ConnectionString;
             SqlConnection conn = new SqlConnection(connstring);
@@ -220,7 +215,6 @@ namespace Briteza.WcfServices.Services
             TaskEntity item = null;
 
             comm.Connection = conn;
-            string result = string.Empty;
             try
             {
                 conn.Open();
@@ -266,7 +260,6 @@ namespace Briteza.WcfServices.Services
         /// </summary>
         public string PostCustomInfro(Stream content)
         {
-            string soapRequestString = string.Empty;
             StreamReader sr = new StreamReader(content);
             string requestString = sr.ReadToEnd();
             string BodyDataString = HttpUtility.UrlDecode(requestString);
@@ -306,7 +299,6 @@ namespace Briteza.WcfServices.Services
             SqlConnection conn = new SqlConnection(connstring);
             SqlCommand comm = new SqlCommand();
             comm.Connection = conn;
-            string result = string.Empty;
             try
             {
                 conn.Open();
@@ -352,7 +344,6 @@ namespace Briteza.WcfServices.Services
         /// </summary>
         public string PostNewsClickInfro(Stream content)
         {
-            string soapRequestString = string.Empty;
             StreamReader sr = new StreamReader(content);
             string requestString = sr.ReadToEnd();
             string BodyDataString = HttpUtility.UrlDecode(requestString);
@@ -389,7 +380,6 @@ namespace Briteza.WcfServices.Services
             SqlConnection conn = new SqlConnection(connstring);
             SqlCommand comm = new SqlCommand();
             comm.Connection = conn;
-            string result = string.Empty;
             try
             {
                 conn.Open();
@@ -415,8 +405,7 @@ namespace Briteza.WcfServices.Services
         {
             // Returns the text between the first "的" and the first "专家". It throws when "专家" is
             // missing or comes before "的".
-            string str = name.Substring(name.IndexOf("的") + 1, name.IndexOf("专家")- name.IndexOf("的") - 1);
-            return str;
+            return name.Substring(name.IndexOf("的") + 1, name.IndexOf("专家")- name.IndexOf("的") - 1);
         }
         #endregion
     }
