@@ -38,7 +38,7 @@ namespace X100
                 rbWheelPage.Checked = true;
             else
                 rbWheelCmd.Checked = true;
-            chkRecordDelay.Checked = frmMain.hid.iSRecordDelay;
+            chkRecordDelay.Checked = frmMain.hid.isRecordDelay;
         }
 
         private void btnSure_Click(object sender, EventArgs e)
@@ -56,7 +56,7 @@ namespace X100
                     frmMain.hid.SetDataOut(frmMain.GetHandshakeData(), true);
                 }
                 SaveAdvanced(wheelMode, chkRecordDelay.Checked);
-                frmMain.hid.iSRecordDelay = chkRecordDelay.Checked;
+                frmMain.hid.isRecordDelay = chkRecordDelay.Checked;
             }
             catch (Exception ex)
             {

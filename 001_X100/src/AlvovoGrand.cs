@@ -88,7 +88,7 @@ namespace X100
             obj = (AlvovoCommandEdit)this.ParentForm;
             tempSart = (FrmMain)obj.Owner;
             // Delay recording follows the device setting, not the hidden chRecordTime check box.
-            isRecordDelay = tempSart.hid.iSRecordDelay;
+            isRecordDelay = tempSart.hid.isRecordDelay;
             LoadLanguage();
             // Existing content is loaded only when editing a button that already holds a macro.
             if (obj.opEntity.OperateType == (int)(OperateType.修改))

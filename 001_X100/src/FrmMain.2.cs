@@ -250,7 +250,7 @@ namespace X100
                     }
                     else
                     {
-                        if (!hid.iSRecordDelay)//如果不是按下延迟方式录制宏，那么就需要将宏一次性发送，否则按照8个字节一次发送
+                        if (!hid.isRecordDelay)//如果不是按下延迟方式录制宏，那么就需要将宏一次性发送，否则按照8个字节一次发送
                         {
                             if (newEntity.cmdType == 1)
                             {

@@ -480,7 +480,7 @@ namespace X100
                     // Outside delay recording, a type 1 command is sent as a decoded copy with
                     // repeated key values merged. The entry in liCmdWholeEntity keeps the raw
                     // values.
-                    if (!hid.iSRecordDelay)
+                    if (!hid.isRecordDelay)
                     {
                         if (cm.cmdType == 1)
                         {

@@ -38,7 +38,7 @@ namespace X100
                             if (temp.cmdType == CMDType.HONG_KEY)
                             {//快捷键
 
-                                if (hid.iSRecordDelay)
+                                if (hid.isRecordDelay)
                                 {//录制延时  异步执行
                                     // Presses that arrive while a recorded sequence is still
                                     // playing are dropped, not queued. SendDelayHong sets canSend
@@ -112,7 +112,7 @@ namespace X100
                             if (temp2.cmdType == CMDType.HONG_KEY)
                             {//快捷键
 
-                                if (hid.iSRecordDelay)
+                                if (hid.isRecordDelay)
                                 {//录制延时  异步执行
                                     if (!canSend) { return; } else { canSend = false; }
 
@@ -699,7 +699,7 @@ namespace X100
                     // Without recorded delay, key commands are folded into a single chord entry as
                     // in OnMyCOSTOM, with mode also kept, before being sent. All other entries go
                     // out unchanged.
-                    if (!hid.iSRecordDelay && temp.cmdType == CMDType.HONG_KEY)
+                    if (!hid.isRecordDelay && temp.cmdType == CMDType.HONG_KEY)
                     {//不录制延时  特殊处理
 
                         List<CmdContentEntity> liContentEntity = new List<CmdContentEntity>();
@@ -745,7 +745,7 @@ namespace X100
                     temp.MouseButtonIndex != 4 &&
                     temp.MouseButtonIndex != 5)//排除默认
                 {
-                    if (!hid.iSRecordDelay&&temp.cmdType == CMDType.HONG_KEY)
+                    if (!hid.isRecordDelay&&temp.cmdType == CMDType.HONG_KEY)
                     {//不录制延时  特殊处理
 
                         List<CmdContentEntity> liContentEntity = new List<CmdContentEntity>();

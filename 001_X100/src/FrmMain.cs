@@ -677,13 +677,13 @@ namespace X100
                 // Both handlers are attached before the device search, so reports that arrive
                 // during the search are not lost.
                 hid.HaveReceivePowerEvent += new HIDCommonClass.HaveReceivePowerHandler(hid_HaveReceivePowerEvent);//查询电源
-                hid.HaveReceiveDateEvent += new HIDCommonClass.HaveReceiveDataHandler(hid_HaveReceiveDateEvent);//接受到硬件信息
+                hid.HaveReceiveDataEvent += new HIDCommonClass.HaveReceiveDataHandler(hid_HaveReceiveDataEvent);//接受到硬件信息
                 //软件启动之后可能运行的程序
                 //判断硬件是否连接,如果有，就打开线程
                 t = new Thread(FindStartAppAfter);
                 hid.frmMainHandle = this.Handle;
 
-                hid.ExitfindMyDevice();
+                hid.FindMyDevice();
                 isHaveDevice = hid.isDeviceDetected;
                 lastLinkType = hid.LinkType;
                 // With no device, the method returns here. The timer and the polling thread are
@@ -736,7 +736,7 @@ namespace X100
         /// 硬件返回数据事件
         /// </summary>
         /// <param name="data"></param>
-        void hid_HaveReceiveDateEvent(byte[] data)
+        void hid_HaveReceiveDataEvent(byte[] data)
         {
             // This handler is raised off the UI thread. That is why every UI change below goes
             // through Invoke or BeginInvoke. Any exception, including a report shorter than five
@@ -1012,7 +1012,7 @@ namespace X100
             XmlNode mode = doc.SelectSingleNode("//WheelMode");
             hid.wheelMode = int.Parse(mode.InnerText);
             XmlNode delay = doc.SelectSingleNode("//RecordDelay");
-            hid.iSRecordDelay = delay != null && delay.InnerText.Trim() == "1";
+            hid.isRecordDelay = delay != null && delay.InnerText.Trim() == "1";
 
             //判断是否是超越操作系统版本以上
             if (!IsHighSystemVersion)

@@ -35,7 +35,7 @@ namespace GenericHid
         /// <summary>
         /// 收到硬件数据事件
         /// </summary>
-        public event HaveReceiveDataHandler HaveReceiveDateEvent;
+        public event HaveReceiveDataHandler HaveReceiveDataEvent;
 
         /// <summary>
         /// 是否找到设备
@@ -72,7 +72,7 @@ namespace GenericHid
         /// <summary>
         /// 是否按下延迟方式录制宏（Advanced.xml 的 RecordDelay）
         /// </summary>
-        public bool iSRecordDelay;
+        public bool isRecordDelay;
         /// <summary>
         /// 当前配置的命令
         /// </summary>
@@ -107,7 +107,7 @@ namespace GenericHid
         /// <summary>
         /// 查找并打开设备
         /// </summary>
-        public void ExitfindMyDevice()
+        public void FindMyDevice()
         {
             string devicePath = FindDevicePath();
             if (devicePath != null)
@@ -222,12 +222,12 @@ namespace GenericHid
                         ReadDeviceStatus();
                     if (command == 0x05 && data.Length >= 4)
                         FileIO.PostMessage(frmMainHandle, WM_MYCOSTOM, data[2], data[3]);
-                    if (HaveReceiveDateEvent != null)
-                        HaveReceiveDateEvent(data);
+                    if (HaveReceiveDataEvent != null)
+                        HaveReceiveDataEvent(data);
                 }
                 catch (Exception ex)
                 {
-                    WriteInLog(ex.ToString(), 0);
+                    WriteInLog(ex.ToString());
                 }
             }
         }
@@ -262,7 +262,7 @@ namespace GenericHid
                 success = FileIO.WriteFile(deviceHandle, data, data.Length, ref written, IntPtr.Zero);
             }
             if (!success)
-                WriteInLog("发送数据失败！", 0);
+                WriteInLog("发送数据失败！");
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace GenericHid
         /// </summary>
         /// <remarks>
         /// Each content item is one report: [6, command byte, PortType &lt;&lt; 4 | button, SpecialKey,
-        /// NormalKeyOne..Four]. A macro recorded with delays (iSRecordDelay, cmdType HONG_KEY) goes one
+        /// NormalKeyOne..Four]. A macro recorded with delays (isRecordDelay, cmdType HONG_KEY) goes one
         /// event a report: [6, command byte, PortType &lt;&lt; 4 | button, KeyValue,
         /// StatusFlag &lt;&lt; 4 | EventStatus, EventNumber, EventTime low, EventTime high]. A command
         /// without content sets the button back to its default: [6, command byte, button, 0...].
@@ -279,13 +279,12 @@ namespace GenericHid
         /// </remarks>
         public void SendDataToDevice(CmdWholeEntity entity)
         {
-            byte defaultCommand = CommandByte(0);
             if (entity.CmdContent == null || entity.CmdContent.Count == 0)
             {
-                SetDataOut(new byte[] { ReportID, defaultCommand, (byte)entity.MouseButtonIndex, 0, 0, 0, 0, 0 }, true);
+                SetDataOut(new byte[] { ReportID, CommandByte(0), (byte)entity.MouseButtonIndex, 0, 0, 0, 0, 0 }, true);
                 return;
             }
-            bool isDelay = entity.cmdType == CMDType.HONG_KEY && iSRecordDelay;
+            bool isDelay = entity.cmdType == CMDType.HONG_KEY && isRecordDelay;
             foreach (CmdContentEntity content in entity.CmdContent)
             {
                 byte[] report = new byte[8];
@@ -330,7 +329,7 @@ namespace GenericHid
                 return;
             int deviceEvent = m.WParam.ToInt32();
             if (deviceEvent == DBT_DEVICEARRIVAL && !isDeviceDetected)
-                ExitfindMyDevice();
+                FindMyDevice();
             else if (deviceEvent == DBT_DEVICEREMOVECOMPLETE && isDeviceDetected && FindDevicePath() == null)
                 CloseDevice();
         }

@@ -95,11 +95,11 @@ namespace X100.Tests.Client
 
                 // With delays: each key event is one report (key, flag<<4|down, event number, time).
                 SetRecordDelay(host, true);
-                Assert.True(host.Invoke(f => f.hid.iSRecordDelay));
+                Assert.True(host.Invoke(f => f.hid.isRecordDelay));
                 // Saved in Advanced.xml, where the start (ReadWheelMode) reads it back.
-                host.Invoke(f => f.hid.iSRecordDelay = false);
+                host.Invoke(f => f.hid.isRecordDelay = false);
                 host.Call("ReadWheelMode");
-                Assert.True(host.Invoke(f => f.hid.iSRecordDelay));
+                Assert.True(host.Invoke(f => f.hid.isRecordDelay));
                 grand = OpenMacroPanel(host, 2, 3, "前进");
                 Click(host, grand, "btnBegin_Click");
                 PostKey(host, KeyDown, Keys.A);

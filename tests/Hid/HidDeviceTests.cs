@@ -36,7 +36,7 @@ namespace X100.Tests.Hid
         {
             File.WriteAllText(Path.Combine(dir, "device.txt"), deviceTxt);
             HIDCommonClass hid = new HIDCommonClass();
-            hid.ExitfindMyDevice();
+            hid.FindMyDevice();
             Assert.True(hid.isDeviceDetected);
             return hid;
         }
@@ -67,7 +67,7 @@ namespace X100.Tests.Hid
         {
             Environment.SetEnvironmentVariable("X100_DEVICE", Path.Combine(dir, "unplugged"));
             HIDCommonClass hid = new HIDCommonClass();
-            hid.ExitfindMyDevice();
+            hid.FindMyDevice();
             Assert.False(hid.isDeviceDetected);
             hid.SetDataOut(new byte[] { 6, 0xC4, 0, 0, 0, 0, 0, 0 }, true);
             Assert.Empty(Output());
@@ -95,7 +95,7 @@ namespace X100.Tests.Hid
         public void ADelayRecordedMacroGoesOneEventAReport()
         {
             HIDCommonClass hid = Plug();
-            hid.iSRecordDelay = true;
+            hid.isRecordDelay = true;
             List<CmdContentEntity> events = new List<CmdContentEntity>
             {
                 // Saved by an old-firmware install (11): the new firmware still gets 0xCB.
@@ -121,7 +121,7 @@ namespace X100.Tests.Hid
             List<byte[]> data = new List<byte[]>();
             int power = -1;
             ManualResetEvent gotPower = new ManualResetEvent(false);
-            hid.HaveReceiveDateEvent += d => { lock (data) data.Add(d); };
+            hid.HaveReceiveDataEvent += d => { lock (data) data.Add(d); };
             hid.HaveReceivePowerEvent += p => { power = p; gotPower.Set(); };
             Send("06 00 00 03 5A 00 00 00");
             Send("06 C3 02 12");
