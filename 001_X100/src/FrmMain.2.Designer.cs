@@ -62,7 +62,7 @@ namespace X100
             this.ConfigMeun = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolConfigDel = new System.Windows.Forms.ToolStripMenuItem();
             this.toolConfigEdit = new System.Windows.Forms.ToolStripMenuItem();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timerTask = new System.Windows.Forms.Timer(this.components);
 
             ((System.ComponentModel.ISupportInitialize)(this.picBack)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picPower)).BeginInit();
@@ -183,7 +183,7 @@ namespace X100
             // 
             this.timer.Enabled = true;
             this.timer.Interval = 2000;
-            this.timer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer.Tick += new System.EventHandler(this.timer_Tick);
             // 
             // label1
             // 
@@ -928,11 +928,11 @@ namespace X100
             this.toolConfigEdit.Text = "编辑";
             this.toolConfigEdit.Click += new System.EventHandler(this.toolConfigEdit_Click);
             // 
-            // timer1
+            // timerTask
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 60000;
-            this.timer1.Tick += new System.EventHandler(this.timerTask_Tick);
+            this.timerTask.Enabled = true;
+            this.timerTask.Interval = 60000;
+            this.timerTask.Tick += new System.EventHandler(this.timerTask_Tick);
             // 
             // FrmMain
             // 

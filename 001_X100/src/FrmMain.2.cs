@@ -192,9 +192,9 @@ namespace X100
                         // The CmdID placed on copied items depends on the device version reported
                         // by hid. A new version gets 203, an older one gets 11.
                         if (hid.isNewVer)
-                            entityNew.CmdID = 203;
+                            entityNew.CmdID = (int)CommandType373.键盘_FUNC;
                         else
-                            entityNew.CmdID = 11;
+                            entityNew.CmdID = (int)CommandID.键盘;
                         entityNew.CmdName = cce.CmdName;
                         entityNew.CmdDetail = cce.CmdDetail;
                         entityNew.OperteType = cce.OperteType;
@@ -252,7 +252,7 @@ namespace X100
                     {
                         if (!hid.isRecordDelay)//如果不是按下延迟方式录制宏，那么就需要将宏一次性发送，否则按照8个字节一次发送
                         {
-                            if (newEntity.cmdType == 1)
+                            if (newEntity.cmdType == CMDType.HONG_KEY)
                             {
                                 List<CmdContentEntity> liNew = new List<CmdContentEntity>();
                                 foreach (CmdContentEntity cce in newEntity.CmdContent)
@@ -260,7 +260,7 @@ namespace X100
                                     int iCode;
                                     // Key values with PortType 2 are decoded by commonClass.Dekey.
                                     // All others are decoded by this form's DeKeyCode.
-                                    if (cce.PortType == 2)
+                                    if (cce.PortType == SoftConstant.PORT_TYPE_2)
                                         iCode = commonClass.Dekey(cce.KeyValue);
                                     else
                                         iCode = DeKeyCode(cce.KeyValue);
@@ -400,7 +400,7 @@ namespace X100
                         if (cmdType.cmdType != 0)
                             btnGCommon.Tag = cmdType.cmdType;
                         else
-                            btnGCommon.Tag = 3;
+                            btnGCommon.Tag = CMDType.MOUSE;
                     }
                 }
                 else//右键
@@ -520,7 +520,7 @@ namespace X100
 
                         // Tag 3 is the command type this form gives every button reset to its
                         // default.
-                        btnGCommon.Tag = 3;
+                        btnGCommon.Tag = CMDType.MOUSE;
                         hid.SendDataToDevice(newEntity);
                     }
                     catch (Exception ex)
@@ -549,8 +549,8 @@ namespace X100
                     btnWheelPre.Text = ButtonDefaultText(MouseButtonindex);
                 if (MouseButtonindex == 5)
                     btnWheelBack.Text = ButtonDefaultText(MouseButtonindex);
-                btnWheelPre.Tag = 3;
-                btnWheelBack.Tag = 3;
+                btnWheelPre.Tag = CMDType.MOUSE;
+                btnWheelBack.Tag = CMDType.MOUSE;
                 hid.SendDataToDevice(newEntity);
             }
         }
@@ -639,7 +639,7 @@ namespace X100
                 if (cmdType.cmdType != 0)
                     btnGCommon.Tag = cmdType.cmdType;
                 else
-                    btnGCommon.Tag = 3;
+                    btnGCommon.Tag = CMDType.MOUSE;
             }
 
 

@@ -408,9 +408,9 @@ namespace X100
 
             // Buttons 1 to 5 only. A button with no command is skipped, so the list can hold fewer
             // than five names. The profile name is always added last.
-            for (int index = 1; index < 6; index++)
+            for (int buttonIndex = 1; buttonIndex < 6; buttonIndex++)
             {
-                CmdWholeEntity cmdWholeEntity = liCmdWholeEntity.Find(Temp => Temp.MouseButtonIndex == index);
+                CmdWholeEntity cmdWholeEntity = liCmdWholeEntity.Find(Temp => Temp.MouseButtonIndex == buttonIndex);
                 if (cmdWholeEntity != null)
                 {
                     liStr.Add(cmdWholeEntity.cmdName == null ? "" : cmdWholeEntity.cmdName);
@@ -482,7 +482,7 @@ namespace X100
                     // values.
                     if (!hid.isRecordDelay)
                     {
-                        if (cm.cmdType == 1)
+                        if (cm.cmdType == CMDType.HONG_KEY)
                         {
                             List<CmdContentEntity> li2 = new List<CmdContentEntity>();
                             foreach (var item in cm.CmdContent)
@@ -490,7 +490,7 @@ namespace X100
                                 int tempInt;
                                 // PortType 2 values go through commonClass.Dekey. All others go
                                 // through DeKeyCode.
-                                if (item.PortType == 2)
+                                if (item.PortType == SoftConstant.PORT_TYPE_2)
                                     tempInt = commonClass.Dekey(item.KeyValue);
                                 else
                                     tempInt = DeKeyCode(item.KeyValue);

@@ -85,14 +85,14 @@ namespace X100
             imageButton.MouseDown += new System.Windows.Forms.MouseEventHandler(imageButton_MouseDown);
             imageButton.MouseUp += new System.Windows.Forms.MouseEventHandler(imageButton_MouseUp);
             imageButton.MouseMove += new System.Windows.Forms.MouseEventHandler(imageButton_MouseMove);
-            imageButton.GotFocus += new EventHandler(button2_GotFocus);
-            imageButton.LostFocus += new EventHandler(button3_LostFocus);
+            imageButton.GotFocus += new EventHandler(imageButton_GotFocus);
+            imageButton.LostFocus += new EventHandler(imageButton_LostFocus);
             plCommand.Controls.Add(imageButton);
             // index only grows, so names stay unique even after deletions.
             index++;
         }
 
-        private void button2_GotFocus(object sender, EventArgs e)
+        private void imageButton_GotFocus(object sender, EventArgs e)
         {
             ControlExs.ImageButton btn = (ControlExs.ImageButton)sender;
             switch ((int)btn.Tag)
@@ -112,7 +112,7 @@ namespace X100
             vScrollBarEx.Value = plCommand.VerticalScroll.Value;
         }
 
-        private void button3_LostFocus(object sender, EventArgs e)
+        private void imageButton_LostFocus(object sender, EventArgs e)
         {
             ControlExs.ImageButton btn = (ControlExs.ImageButton)sender;
             switch ((int)btn.Tag)
@@ -523,8 +523,8 @@ namespace X100
                             if (!this.timer.Enabled)
                                 this.timer.Enabled = true;
                             // t is started only once; a sleeping poll is not Running and Start would throw.
-                            if (t.ThreadState == System.Threading.ThreadState.Unstarted)
-                                t.Start();
+                            if (appWatchThread.ThreadState == System.Threading.ThreadState.Unstarted)
+                                appWatchThread.Start();
                         }
                         else
                         {
@@ -549,12 +549,12 @@ namespace X100
                     }
 
                 }
-                else if (m.Msg == 1125)
+                else if (m.Msg == AutoUpdate.AutoUpdateHit.WM_MYCOSTOM)
                 {
-                    IntPtr intPtr = m.LParam;
+                    IntPtr lParam = m.LParam;
 
                     // LParam 101 restores and shows the window; 100 exits the program.
-                    if (intPtr.ToInt32() == 101)
+                    if (lParam.ToInt32() == 101)
                     {
                         this.ShowInTaskbar = true;
                         this.WindowState = FormWindowState.Normal;
@@ -566,14 +566,14 @@ namespace X100
                         // BringWindowToTop take effect, and detaching straight after separates the
                         // input queues again.
                         IntPtr foreWnd = FileIO.GetForegroundWindow();
-                        int foreTid = FileIO.GetCurrentThreadId();
-                        int threadRet = FileIO.GetWindowThreadProcessId(foreWnd, IntPtr.Zero);
-                        FileIO.AttachThreadInput(foreTid, threadRet, true);
+                        int currentTid = FileIO.GetCurrentThreadId();
+                        int foreTid = FileIO.GetWindowThreadProcessId(foreWnd, IntPtr.Zero);
+                        FileIO.AttachThreadInput(currentTid, foreTid, true);
                         FileIO.BringWindowToTop(this.Handle);
-                        FileIO.AttachThreadInput(foreTid, threadRet, false);
+                        FileIO.AttachThreadInput(currentTid, foreTid, false);
                     }
                     //托盘退出
-                    if (intPtr.ToInt32() == 100)
+                    if (lParam.ToInt32() == 100)
                     {
                         // Kill ends the process at once, so the close data is sent and the tray
                         // icons are hidden first. Otherwise the icons can linger in the tray.
@@ -604,22 +604,22 @@ namespace X100
         private CmdContentEntity GetOldCmdEntity(int keyCode, int MouseButtonIndex)
         {
             CmdContentEntity item = new CmdContentEntity();
-            item.ID = 6;
+            item.ID = (int)CommandType.兼容命令;
             if (this.hid.isNewVer)
             {
                 // The command ID depends on the device version that hid reports.
-                item.CmdID = 203;
+                item.CmdID = (int)CommandType373.键盘_FUNC;
             }
             else
             {
-                item.CmdID = 11;
+                item.CmdID = (int)CommandID.键盘;
             }
-            item.PortType = 2;
+            item.PortType = (int)PortType.键盘_静态码;
             item.MouseButtonIndex = MouseButtonIndex;
 
             // A modifier is stored as a bit in SpecialKey. Any other key is mapped and put into
             // the first empty normal-key slot.
-            if (!SpecialKey.Exists(var => var == keyCode))
+            if (!modifierKeyCodes.Exists(var => var == keyCode))
             {
                 if (item.NormalKeyOne == 0)
                 {
@@ -694,7 +694,7 @@ namespace X100
             // Only the first entry of listCmdTemp is updated, so the list must hold at least one
             // entry. Ordinary keys fill the first free slot of four in turn, and a fifth key is
             // dropped.
-            if (!SpecialKey.Exists(var => var == keyCode))
+            if (!modifierKeyCodes.Exists(var => var == keyCode))
             {
                 //代表已经加了4个值没有必要在进行赋值
                 if (listCmdTemp[0].NormalKeyOne != 0 && listCmdTemp[0].NormalKeyTwo != 0 && listCmdTemp[0].NormalKeyThree != 0 && listCmdTemp[0].NormalKeyFour != 0)
@@ -742,12 +742,12 @@ namespace X100
 
         private int MAKELONG(int a, int b)
         {
-            ushort wLow = Convert.ToUInt16(a);//转成16位短整型， 高地位  
-            ushort wHigh = Convert.ToUInt16(b);
+            ushort wHigh = Convert.ToUInt16(a);//转成16位短整型， 高地位  
+            ushort wLow = Convert.ToUInt16(b);
             // a goes into the high 16 bits and b into the low 16, so a = 1 and b = 2 give 65538.
             // Convert.ToUInt16 throws for values outside 0–65535, and an a of 32768 or more makes
             // the result negative.
-            Int32 dwValue = (wLow << 16) | wHigh; //合并  
+            Int32 dwValue = (wHigh << 16) | wLow; //合并  
             return dwValue;
 
         }        

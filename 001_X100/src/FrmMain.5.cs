@@ -22,8 +22,8 @@ namespace X100
             try
             {
                 // WParam carries the device message code and LParam the mode status.
-                int message = ((IntPtr)m.WParam).ToInt32();
-                int status = ((IntPtr)m.LParam).ToInt32();
+                int message = m.WParam.ToInt32();
+                int status = m.LParam.ToInt32();
 
                 // Only status 0 (keyboard mode) is handled. Any other status, and any message
                 // other than 1 or 2, does nothing.
@@ -196,11 +196,11 @@ namespace X100
                 // EventStatus 1 replays a key-down and 0 a key-up (flag 2 is KEYEVENTF_KEYUP).
                 // Each is followed by the recorded EventTime pause in milliseconds. Any other
                 // status is skipped with no pause.
-                if (tempcontent.EventStatus == 1){//按下
+                if (tempcontent.EventStatus == (int)KeyStatus.按下){//按下
                     FileIO.keybd_event((byte)keycode, (byte)FileIO.MapVirtualKey((byte)keycode, 0), 0, 0);
                     Thread.Sleep(tempcontent.EventTime);
                 }
-                else if (tempcontent.EventStatus == 0){//抬起
+                else if (tempcontent.EventStatus == (int)KeyStatus.弹起){//抬起
                     FileIO.keybd_event((byte)keycode, (byte)FileIO.MapVirtualKey((byte)keycode, 0), 2, 0);
                     Thread.Sleep(tempcontent.EventTime);
                 }
@@ -418,7 +418,7 @@ namespace X100
                         FileIO.GetCursorPos(ref point);
                         bool huadong = true;
                         IntPtr result = FileIO.WindowFromPoint(point);
-                        IntPtr intPtr2 = result;
+                        IntPtr hwndUnderCursor = result;
                         // Only the low 32 bits of the window style are compared. When the window
                         // under the cursor has the IExplorer style, its ancestors are searched for
                         // one with the PRO_E style.
@@ -449,7 +449,7 @@ namespace X100
                             while (intPtr3 != IntPtr.Zero);
                         }
                         if (huadong)
-                            FileIO.PostMessage(intPtr2, SoftConstant.WM_MOUSEWHEEL, 0x00780000, MAKELONG(point.Y, point.X));
+                            FileIO.PostMessage(hwndUnderCursor, SoftConstant.WM_MOUSEWHEEL, 0x00780000, MAKELONG(point.Y, point.X));
                     }
                     break;
                 case 8://向下滚动滚轮
@@ -457,7 +457,7 @@ namespace X100
                         FileIO.GetCursorPos(ref point);
                         bool huadong = true;
                         IntPtr result = FileIO.WindowFromPoint(point);
-                        IntPtr intPtr2 = result;
+                        IntPtr hwndUnderCursor = result;
                         ulong num2 = FileIO.GetWindowLong(result, SoftConstant.GWL_STYLE) & 4294967295UL;
                         if (num2 == IExplorer)
                         {
@@ -481,7 +481,7 @@ namespace X100
                             while (intPtr3 != IntPtr.Zero);
                         }
                         if (huadong)
-                            FileIO.PostMessage(intPtr2, SoftConstant.WM_MOUSEWHEEL, -0x00780000, MAKELONG(point.Y, point.X));
+                            FileIO.PostMessage(hwndUnderCursor, SoftConstant.WM_MOUSEWHEEL, -0x00780000, MAKELONG(point.Y, point.X));
                     }
                     break;
             }
@@ -647,7 +647,7 @@ namespace X100
         }
         
         //檢測X100狀態
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timer_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -678,7 +678,7 @@ namespace X100
             SetStatus();
         }
 
-        private void LoadLauguage()
+        private void LoadLanguage()
         {
             QQMessageBox.SureName = "确定";
             QQMessageBox.CanelName = "取消";
@@ -788,7 +788,7 @@ namespace X100
         {
             _common.CheckNews();
         }
-        private void br()
+        private void EnableTimer()
         {
             timer.Enabled = true;
         }

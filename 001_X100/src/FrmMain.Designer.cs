@@ -256,7 +256,7 @@ namespace X100
         /// <summary>
         /// 体验模式倒计时定时器
         /// </summary>
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timerTask;
 
         #region FrmMain全局变量
         /// <summary>

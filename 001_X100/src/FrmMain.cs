@@ -62,7 +62,7 @@ namespace X100
         //硬件返回数据
         private byte[] outputBufferTo = new byte[8];
         //向配置按钮发送数据线程
-        private Thread t = null;
+        private Thread appWatchThread = null;
         //可以表示窗口是最大化
         public bool hasMax = false;
 
@@ -84,43 +84,43 @@ namespace X100
         //语言数组
         public List<List<string>> liLanArr = null;
 
-        private Image bj;
-        private string bk;
-        private string bl;
-        private bool bm;
-        private CmdEntity bn;
+        private Image _nowImage;
+        private string _nowConfigName;
+        private string _relateApp;
+        private bool _isLock;
+        private CmdEntity _cmdType;
 
         //当前选择控件标记
         public Image nowImage
         {
-            get { return bj; }
-            set { bj = value; }
+            get { return _nowImage; }
+            set { _nowImage = value; }
         }
 
         public string nowConfigName
         {
-            get { return bk; }
-            set { bk = value; }
+            get { return _nowConfigName; }
+            set { _nowConfigName = value; }
         }
 
         public string relateApp
         {
-            get { return bl; }
-            set { bl = value; }
+            get { return _relateApp; }
+            set { _relateApp = value; }
         }
 
         public bool isLock
         {
-            get { return bm; }
-            set { bm = value; }
+            get { return _isLock; }
+            set { _isLock = value; }
         }
         /// <summary>
         /// 命令类型
         /// </summary>
         public CmdEntity cmdType
         {
-            get { return bn; }
-            set { bn = value; }
+            get { return _cmdType; }
+            set { _cmdType = value; }
         }
 
         private void SetStyles()
@@ -206,7 +206,7 @@ namespace X100
                     }
                     else
                     {
-                        this.picGif.Image = (Image)X100.Properties.Resources.blue;
+                        this.picGif.Image = X100.Properties.Resources.blue;
                     }
                     this.picGif.Enabled = false;
                 }
@@ -271,7 +271,7 @@ namespace X100
                 // 7 are offered.
                 if (hid.reportHz == 125)
                 {
-                    this.picGif.Image = (Image)X100.Properties.Resources.blue;
+                    this.picGif.Image = X100.Properties.Resources.blue;
                     this.picGif.Enabled = false;
                 }
                 else
@@ -520,7 +520,7 @@ namespace X100
             try
             {
                 //加载语言
-                LoadLauguage();
+                LoadLanguage();
                 // The language table must load first, because the images below are looked up by
                 // resource names taken from liLanArr.
                 if (liLanArr != null)
@@ -680,7 +680,7 @@ namespace X100
                 hid.HaveReceiveDataEvent += new HIDCommonClass.HaveReceiveDataHandler(hid_HaveReceiveDataEvent);//接受到硬件信息
                 //软件启动之后可能运行的程序
                 //判断硬件是否连接,如果有，就打开线程
-                t = new Thread(FindStartAppAfter);
+                appWatchThread = new Thread(WatchRunningApps);
                 hid.frmMainHandle = this.Handle;
 
                 hid.FindMyDevice();
@@ -707,7 +707,7 @@ namespace X100
                 Common.IsNewVer = hid.isNewVer;
                 outputBufferTo = GetHandshakeData();
                 // The polling thread starts only after liCongfigApp has been filled by LoadConfig.
-                t.Start();
+                appWatchThread.Start();
                 timer.Enabled = true;
             }
             catch (Exception ex)
@@ -729,7 +729,7 @@ namespace X100
             );
         }
         //特殊命令
-        private List<int> SpecialKey = new List<int>() { 91, 92, 160, 161, 162, 163, 164, 165 };//顺序不能修改
+        private List<int> modifierKeyCodes = new List<int>() { 91, 92, 160, 161, 162, 163, 164, 165 };//顺序不能修改
         //鼠标初始化坐标
         private Point lPos = new Point();
         /// <summary>
@@ -747,8 +747,6 @@ namespace X100
                 // A report whose first byte is 0 is dropped before any other byte is read.
                 if (data[0] == 0)
                     return;
-                //查找收到的数据是否在命令集合中，存在则返回命令类型
-                CmdWholeEntity temp = liCmdWholeEntity.Find(l => (l.ID == data[0]));
                 //如果返回了模式4的命令，将弹出模式4页面
                 if (data[3] == 4)
                 {
@@ -829,8 +827,8 @@ namespace X100
                             this.Invoke(method);
                         }
                         //如果线程没运行则运行它(只启动一次；休眠中的线程不是Running，再次Start会抛异常)
-                        if (this.t.ThreadState == System.Threading.ThreadState.Unstarted)
-                            this.t.Start();
+                        if (this.appWatchThread.ThreadState == System.Threading.ThreadState.Unstarted)
+                            this.appWatchThread.Start();
                     }
                     else//判断连接方式是否变化
                     {
@@ -1032,15 +1030,15 @@ namespace X100
         }
 
         /// <summary>
-        /// 补发的命令
+        /// 关联程序启动时切换到它的配置
         /// </summary>
-        private void FindStartAppAfter()
+        private void WatchRunningApps()
         {
             try
             {
                 while (!endThread)
                 {
-                    MethodInvoker lamock = null;
+                    MethodInvoker selectProfile = null;
                     Process proE = null;
                     List<ConfigAppEntity> running = new List<ConfigAppEntity>();
                     Process[] pro = Process.GetProcesses();
@@ -1059,16 +1057,16 @@ namespace X100
                                 // start, not on every one-second poll.
                                 if (!item.IsStart)
                                 {
-                                    if (lamock == null)
-                                        lamock = delegate()
+                                    if (selectProfile == null)
+                                        selectProfile = delegate()
                                         {
                                             // The delegate captures the variable proE, not its
                                             // value. Invoke runs it synchronously, so it always
                                             // sees the process that matched. An asynchronous call
                                             // could see a later process.
-                                            InvokeMethod(proE);
+                                            SelectProfileOfProcess(proE);
                                         };
-                                    this.Invoke(lamock);
+                                    this.Invoke(selectProfile);
                                     item.IsStart = true;
                                 }
                             }
@@ -1089,10 +1087,10 @@ namespace X100
             }
         }
         /// <summary>
-        /// 发送数据代理
+        /// 选中该程序关联的配置
         /// </summary>
         /// <param name="pro"></param>
-        private void InvokeMethod(Process pro)
+        private void SelectProfileOfProcess(Process pro)
         {
             // The synthetic event uses two clicks so the handler treats it like a double-click.
             MouseEventArgs meMax = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);

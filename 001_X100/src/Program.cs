@@ -32,7 +32,7 @@ namespace X100
 					// while its title is exactly this string; the message is posted without
 					// waiting for a reply.
 					IntPtr hWnd = FileIO.FindWindow(null, "X100驱动");
-					FileIO.PostMessage(hWnd, 1125, 0, 101);
+					FileIO.PostMessage(hWnd, AutoUpdate.AutoUpdateHit.WM_MYCOSTOM, 0, 101);
 				}
 			}
 			catch (Exception)
