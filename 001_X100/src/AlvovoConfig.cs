@@ -13,23 +13,23 @@ namespace X100
 {
     public partial class AlvovoConfig : System.Windows.Forms.Form
     {
-        private FrmMain az;
+        private FrmMain _lannerioStart;
 
         public FrmMain lannerioStart
         {
-            get { return az; }
-            set { az = value; }
+            get { return _lannerioStart; }
+            set { _lannerioStart = value; }
         }
 
-        private bool ba;
+        private bool _addConfig;
 
         /// <summary>
         /// True creates a new profile; false edits the one selected in the main form.
         /// </summary>
         public bool addConfig // false修改配置文件 true新增
         {
-            get { return ba; }
-            set { ba = value; }
+            get { return _addConfig; }
+            set { _addConfig = value; }
         }
 
         private string processStr =string.Empty; //进程名称
@@ -427,7 +427,6 @@ namespace X100
                 }
                 else
                 {
-                    FileInfo i = new FileInfo(openFileDia.FileName);
                     txtPath.Text = openFileDia.FileName;             
                 }
             } 

@@ -57,7 +57,7 @@ namespace X100
             // checked.
             if (obj.opEntity.OperateType == 1)
             {
-                if (obj.cmdEntity.cmdType == 6) LoadContent();
+                if (obj.cmdEntity.cmdType == CMDType.WINDOW) LoadContent();
             }
         }
 
@@ -98,7 +98,7 @@ namespace X100
         {
             // oldEntity is matched on name, mode, type and button index together. SaveData later
             // replaces exactly this entry.
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
+            oldEntity = tempSart.liCmdWholeEntity.Find(item => (item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
 
             foreach (Control control in Controls)
             {
@@ -120,7 +120,7 @@ namespace X100
                 QQRadioButton qqRadioBtn = GetSelectControl();
                 if (qqRadioBtn != null)
                 {
-                    tempSart.cmdType.cmdType = 6;
+                    tempSart.cmdType.cmdType = CMDType.WINDOW;
                     tempSart.cmdType.cmdName = GetCmdName(qqRadioBtn);
                 }
                 SaveData();
@@ -149,7 +149,7 @@ namespace X100
 
             List<CmdContentEntity> li_CmdContentEntity = new List<CmdContentEntity>();       //设置内容值
             thisCmdWholeEntity.mode = obj.opEntity.OperateMode;
-            thisCmdWholeEntity.cmdType = 6;
+            thisCmdWholeEntity.cmdType = CMDType.WINDOW;
             thisCmdWholeEntity.cmdName = GetCmdName(GetSelectControl());
             thisCmdWholeEntity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
 
@@ -159,7 +159,7 @@ namespace X100
 
             // Buttons 4 and 5 are not sent the hotkey. They get the wheel switched to zoom mode
             // and the light state resent, while the hotkey itself is stored only in the XML.
-            if ((obj.opEntity.MouseButtonIndex == 4) || (obj.opEntity.MouseButtonIndex == 5))
+            if ((obj.opEntity.MouseButtonIndex == (int)ButtonIndex.正转) || (obj.opEntity.MouseButtonIndex == (int)ButtonIndex.翻转))
             {
                 byte[] buf = new byte[8];
                 buf[0] = 6;
@@ -215,11 +215,11 @@ namespace X100
                     // When the edited command was of another type, Load did not look it up, so it
                     // is found here.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 6)
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
+                        oldEntity = tempSart.liCmdWholeEntity.Find(item => (item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
                     commonClass.UpdateCmdData(oldEntity, thisCmdWholeEntity, tempSart.picEx.Tag.ToString());
                     // Insert goes in before Remove so the replacement keeps the old entry's place
                     // in the list. If oldEntity is absent, the index is -1 and Insert throws.
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => (var == oldEntity));
+                    int index = tempSart.liCmdWholeEntity.FindIndex(item => (item == oldEntity));
                     tempSart.liCmdWholeEntity.Insert(index, thisCmdWholeEntity);
                     tempSart.liCmdWholeEntity.Remove(oldEntity);
                 }
@@ -369,8 +369,6 @@ namespace X100
         private string GetCmdName(QQRadioButton control)
         {
             string text = control.Text;
-            string tag = control.Tag.ToString();
-            int index = int.Parse(tag);
             // The label must contain '('. Without it IndexOf gives -1 and Substring throws, so
             // translated texts have to keep the "(shortcut)" suffix.
             return text.Substring(0, text.IndexOf('('));
@@ -400,8 +398,8 @@ namespace X100
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // Closes the host without setting DialogResult, so nothing is saved or sent.
-            AlvovoCommandEdit form1 = (AlvovoCommandEdit)TopLevelControl;
-            form1.Close();
+            AlvovoCommandEdit editForm = (AlvovoCommandEdit)TopLevelControl;
+            editForm.Close();
         }
 
 

@@ -49,7 +49,7 @@ namespace X100
             // preselected.
             if (obj.opEntity.OperateType == 1)
             {
-                if (obj.cmdEntity.cmdType == 4)
+                if (obj.cmdEntity.cmdType == CMDType.MEDIA)
                     LoadContent();
             }
         }
@@ -60,7 +60,7 @@ namespace X100
                 return;
             // Table 7 entries 13 to 28 are assigned in this fixed order, so reordering that list
             // mislabels the controls.
-            List<string> liSoft = (List<string>)tempSart.liLanArr[7];
+            List<string> liSoft = tempSart.liLanArr[7];
             if (liSoft != null)
             {
                 label2.Text = liSoft[13];
@@ -86,7 +86,7 @@ namespace X100
         {
             // The record is captured before the user changes the selection, so SaveData can find
             // the entry to replace by name, mode, type and button index.
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
+            oldEntity = tempSart.liCmdWholeEntity.Find(item => (item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
             foreach (Control temp in panel.Controls)
             {
                 // Buttons are matched by displayed text. Because LoadLanguage has already run, a
@@ -106,7 +106,7 @@ namespace X100
                 QQRadioButton temp = GetSelectControl();
                 if (temp != null)
                 {
-                    tempSart.cmdType.cmdType = 4;
+                    tempSart.cmdType.cmdType = CMDType.MEDIA;
                     tempSart.cmdType.cmdName = temp.Text.Trim();
                 }
 
@@ -133,7 +133,7 @@ namespace X100
             CmdWholeEntity entity = new CmdWholeEntity();
             List<CmdContentEntity> liContent = new List<CmdContentEntity>();
             entity.mode = obj.opEntity.OperateMode;
-            entity.cmdType = 4;
+            entity.cmdType = CMDType.MEDIA;
             entity.cmdName = GetSelectControl().Text;
             entity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
             liContent.Add(GetCmdEntity());
@@ -142,7 +142,7 @@ namespace X100
             // Buttons 4 and 5 are set with two raw reports instead of SendDataToDevice. The second
             // report reuses this buffer, so bytes 5 to 7 keep their first-report values: on new
             // firmware it reads 6, 0xcd, 0x08, lightIndex, isOpenLight, 0x00, 0x01, 0x00.
-            if (obj.opEntity.MouseButtonIndex == 4 || obj.opEntity.MouseButtonIndex == 5)
+            if (obj.opEntity.MouseButtonIndex == (int)ButtonIndex.正转 || obj.opEntity.MouseButtonIndex == (int)ButtonIndex.翻转)
             {
                 byte[] sendStop = new byte[8];
                 sendStop[0] = 6;
@@ -188,11 +188,11 @@ namespace X100
                     // Load only captures oldEntity when the edited command already had type 4, so
                     // a command of another type is looked up here before it is replaced.
                     if (oldEntity == null && obj.cmdEntity.cmdType!=4)
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
+                        oldEntity = tempSart.liCmdWholeEntity.Find(item => (item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex));
                     commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());
                     // The index is found by reference. Inserting before removing keeps the new
                     // entry at the old entry's position in the list.
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    int index = tempSart.liCmdWholeEntity.FindIndex(item => item == oldEntity);
                     tempSart.liCmdWholeEntity.Insert(index, entity);
                     tempSart.liCmdWholeEntity.Remove(oldEntity);
                 }

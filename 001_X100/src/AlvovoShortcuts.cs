@@ -39,8 +39,6 @@ namespace X100 {
 
         XmlDocument xmldoc = new XmlDocument();
         CmdWholeEntity oldEntity = null;
-        string selectPath = string.Empty;
-        string internetPath = string.Empty;
 
         #region  加载事件
         private void AlvovoShortcuts_Load(object sender, EventArgs e) {
@@ -62,7 +60,7 @@ namespace X100 {
             LoadLanguage();
             // Only an edit (OperateType 1) of a type 5 command prefills the fields.
             if (obj.opEntity.OperateType == 1) {
-                if (obj.cmdEntity.cmdType == 5)
+                if (obj.cmdEntity.cmdType == CMDType.CUT)
                 {
                     LoadContent();
                 }
@@ -98,17 +96,17 @@ namespace X100 {
         /// 加载内容
         /// </summary>
         private void LoadContent() {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+            oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
             // Every pass reads CmdContent[0], so several items give the same result as one. An
             // empty CmdContent leaves all fields at their designer defaults.
             foreach (CmdContentEntity item in oldEntity.CmdContent) {
                 txtCmdName.Text = oldEntity.cmdName;
                 // isFolder is checked when MouseLightControl is anything but 1, matching
                 // GetCmdEntity, which stores 0 for a folder and 1 for a file or link.
-                isFolder.Checked = ((oldEntity.CmdContent[0].MouseLightControl == 1) ? 0 : 1) == 1;
+                isFolder.Checked = oldEntity.CmdContent[0].MouseLightControl != 1;
                 // MouseLightIndex stores which way was chosen: 1 means the path box (way one), 2
                 // means the Internet address box. Only the matching text box is refilled.
-                chkWayOne.Checked = (oldEntity.CmdContent[0].MouseLightIndex == 1 ? 1 : 0) == 1;
+                chkWayOne.Checked = oldEntity.CmdContent[0].MouseLightIndex == 1;
                 chkWayTwo.Checked = !chkWayOne.Checked;
                 if (chkWayOne.Checked)
                     txtPath.Text = oldEntity.CmdContent[0].Content;
@@ -132,8 +130,8 @@ namespace X100 {
 
                 //查询是否已在命令集合内存在
                 if (obj.opEntity.OperateMode == 0) {
-                    CmdWholeEntity isCmd = tempSart.liCmdWholeEntity.Find(var => var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 5);
-                    if (isCmd != null && obj.opEntity.OperateType == 0) {
+                    CmdWholeEntity existEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == txtCmdName.Text.Trim() && item.mode == 0 && item.cmdType == CMDType.CUT);
+                    if (existEntity != null && obj.opEntity.OperateType == 0) {
                         if (tempSart.liLanArr != null)
                             QQMessageBox.Show(obj, tempSart.liLanArr[4][16], tempSart.liLanArr[4][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         else
@@ -205,7 +203,7 @@ namespace X100 {
 
                 // The owner's cmdType is updated before SaveData, so it is already set if saving
                 // fails.
-                tempSart.cmdType.cmdType = 5;
+                tempSart.cmdType.cmdType = CMDType.CUT;
                 tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
 
                 SaveData();
@@ -236,14 +234,14 @@ namespace X100 {
             CmdWholeEntity newEntity = new CmdWholeEntity();
             List<CmdContentEntity> liCmdContent = new List<CmdContentEntity>();
             newEntity.mode = obj.opEntity.OperateMode;
-            newEntity.cmdType = 5;
+            newEntity.cmdType = CMDType.CUT;
             newEntity.cmdName = txtCmdName.Text.Trim();
             newEntity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
             liCmdContent.Add(GetCmdEntity());
             newEntity.CmdContent = liCmdContent;
 
             //设置的是侧滚
-            if (obj.opEntity.MouseButtonIndex == 4 || obj.opEntity.MouseButtonIndex == 5) {
+            if (obj.opEntity.MouseButtonIndex == (int)ButtonIndex.正转 || obj.opEntity.MouseButtonIndex == (int)ButtonIndex.翻转) {
                 byte[] outData = new byte[8];
                 outData[0] = 6;
                 if (tempSart.hid.isNewVer)
@@ -295,7 +293,7 @@ namespace X100 {
                     // LoadContent only sets oldEntity for type 5 commands. When a command of
                     // another type is edited into a shortcut, it is looked up here.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 5) {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+                        oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
                     }
 
 
@@ -307,7 +305,7 @@ namespace X100 {
                     // moves to 4 and is removed, leaving new at 3. oldEntity must be in the list,
                     // because an index of -1 makes Insert throw, and that exception ends in the
                     // catch of btnSure_Click.
-                    int removeIndex = tempSart.liCmdWholeEntity.FindIndex(var => (object)var == (object)oldEntity);
+                    int removeIndex = tempSart.liCmdWholeEntity.FindIndex(item => item == oldEntity);
                     tempSart.liCmdWholeEntity.Insert(removeIndex, newEntity);
                     tempSart.liCmdWholeEntity.Remove(oldEntity);
                 }
@@ -359,10 +357,8 @@ namespace X100 {
 
         #region  取消按钮事件
         private void btnCancel_Click(object sender, EventArgs e) {
-            // This local obj shadows the field. TopLevelControl is the same AlvovoCommandEdit
-            // form.
-            AlvovoCommandEdit obj = (AlvovoCommandEdit)this.TopLevelControl;
-            obj.Close();
+            AlvovoCommandEdit editForm = (AlvovoCommandEdit)this.TopLevelControl;
+            editForm.Close();
         }
         #endregion
 

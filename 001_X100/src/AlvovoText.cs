@@ -281,7 +281,7 @@ namespace X100
 			// a text command (type 2).
 			if (obj.opEntity.OperateType == 1)
 			{
-				if (obj.cmdEntity.cmdType == 2)
+				if (obj.cmdEntity.cmdType == CMDType.TEXT)
 				{
 					LoadContent();
 				}
@@ -367,14 +367,14 @@ namespace X100
 				// keep its own name.
 				if (obj.opEntity.OperateMode == 0)
 				{
-					CmdWholeEntity existEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == txtCmdName.Text.Trim() && item.mode == 0 && item.cmdType == 2);
+					CmdWholeEntity existEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == txtCmdName.Text.Trim() && item.mode == 0 && item.cmdType == CMDType.TEXT);
 					if (existEntity != null && obj.opEntity.OperateType == 0)
 					{
 						ShowTip(16, "该命令名称在命令库已存在！");
 						return;
 					}
 				}
-				tempSart.cmdType.cmdType = 2;
+				tempSart.cmdType.cmdType = CMDType.TEXT;
 				tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
 				SaveData();
 				obj.DialogResult = DialogResult.OK;
@@ -422,7 +422,7 @@ namespace X100
 			CmdWholeEntity wholeEntity = new CmdWholeEntity();
 			List<CmdContentEntity> contentList = new List<CmdContentEntity>();
 			wholeEntity.mode = obj.opEntity.OperateMode;
-			wholeEntity.cmdType = 2;
+			wholeEntity.cmdType = CMDType.TEXT;
 			wholeEntity.cmdName = txtCmdName.Text.Trim();
 			wholeEntity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
 			contentList.Add(GetCmdEntity());
@@ -431,7 +431,7 @@ namespace X100
 			// Buttons 4 and 5 send two raw 8-byte reports instead of SendDataToDevice. The buffer
 			// is reused, so on the new-version path the second report keeps bytes 5 to 7 as 0, 1,
 			// 0 from the first.
-			if (obj.opEntity.MouseButtonIndex == 4 || obj.opEntity.MouseButtonIndex == 5)
+			if (obj.opEntity.MouseButtonIndex == (int)ButtonIndex.正转 || obj.opEntity.MouseButtonIndex == (int)ButtonIndex.翻转)
 			{
 				byte[] data = new byte[8];
 				data[0] = 6;
