@@ -49,7 +49,7 @@ namespace X100
         private AlvovoCommandEdit obj = null;
         private XmlDocument xmldoc = new XmlDocument();
         private FrmMain tempSart = null;
-        private bool makeStatus = false;
+        private bool isRecording = false;
         private DateTime startTime;
         private TimeSpan span;
         private TimeSpan pauseSpan;
@@ -143,14 +143,14 @@ namespace X100
 
             // The stored macro is found by name, mode, command type and button, and must exist
             // when editing.
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+            oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
             listCmd = (List<CmdContentEntity>)commonClass.Clone(oldEntity.CmdContent);
             
             foreach (CmdContentEntity entity in oldEntity.CmdContent)
             {
 
                 if (entity.PortType == (int)PortType.键盘_静态码)
-                    keyCode = (int)commonClass.Dekey(entity.KeyValue);
+                    keyCode = commonClass.Dekey(entity.KeyValue);
                 else
                     keyCode = DeKeyCode(entity.KeyValue);
 
@@ -224,7 +224,7 @@ namespace X100
         /// 保存的时候检测命令是否为空
         /// </summary>
         /// <returns></returns>
-        private bool IsNotCmdEmpty()
+        private bool IsCmdEmpty()
         {
             if (listBoxEx.Items.Count == 0)
             {
@@ -256,9 +256,9 @@ namespace X100
                         CmdWholeEntity entityTemp = commonClass.GetDefaultEntity(obj.opEntity.MouseButtonIndex);
                         // LoadContent only captures oldEntity for a macro; another command is looked up here, as in SaveData.
                         if (oldEntity == null)
-                            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+                            oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
                         commonClass.UpdateCmdData(oldEntity, entityTemp,tempSart.sendConfig);
-                        int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                        int index = tempSart.liCmdWholeEntity.FindIndex(item => item == oldEntity);
                         // Inserting at the old index first and then removing the old entity keeps
                         // the button's slot position in the list.
                         tempSart.liCmdWholeEntity.Insert(index, entityTemp);
@@ -291,7 +291,7 @@ namespace X100
                     // Editing may keep its own name.
                     if (obj.opEntity.OperateMode == 0)
                     {
-                        CmdWholeEntity entity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == this.txtCmdName.Text.Trim() && var.mode == (int)(SettingMode.普通模式) && var.cmdType == (int)(CommandType.宏命令));
+                        CmdWholeEntity entity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == this.txtCmdName.Text.Trim() && item.mode == (int)(SettingMode.普通模式) && item.cmdType == (int)(CommandType.宏命令));
                         if (entity != null && obj.opEntity.OperateType == (int)(OperateType.添加))
                         {
                             if (tempSart.liLanArr != null)
@@ -315,7 +315,7 @@ namespace X100
                 // Recording is stopped first so the hook is removed and the final delay entity is
                 // written before validation.
                 btnStop_Click(sender, e);
-                if (IsNotCmdEmpty())
+                if (IsCmdEmpty())
                     return;
 
                 tempSart.cmdType.cmdType = (int)(CommandType.宏命令);
@@ -359,15 +359,15 @@ namespace X100
         }
         private void SaveData()
         {
-            string iniPath = string.Empty;
+            string xmlPath = string.Empty;
 
             if (!tempSart.IsHighSystemVersion)
             {
-                iniPath = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                xmlPath = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
             }
             else
             {
-                iniPath = tempSart.configDir + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                xmlPath = tempSart.configDir + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
             }
 
             // This method expects listCmd to hold at least one entry, because entry 0 carries the
@@ -447,7 +447,7 @@ namespace X100
                         // disturb the recorder's state.
                         int keyCode;
                         if (entityTemp.PortType == (int)(PortType.键盘_静态码))
-                            keyCode = (int)commonClass.Dekey(entityTemp.KeyValue);
+                            keyCode = commonClass.Dekey(entityTemp.KeyValue);
                         else
                             keyCode = DeKeyCode(entityTemp.KeyValue);
                        
@@ -477,7 +477,7 @@ namespace X100
             }
             // The configuration file and the in-memory list are only updated when the button's xml
             // file exists. Sending to the device above happens either way.
-            if (System.IO.File.Exists(iniPath))
+            if (System.IO.File.Exists(xmlPath))
             {
 
                 if (obj.opEntity.OperateType == (int)(OperateType.添加))
@@ -489,7 +489,7 @@ namespace X100
                 {
                     if (oldEntity == null && obj.cmdEntity.cmdType != (int)CommandType.宏命令)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+                        oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
                     }
                     // An edit with nothing recorded keeps the old content instead of saving an
                     // empty macro.
@@ -500,7 +500,7 @@ namespace X100
 
                     
                     commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    int index = tempSart.liCmdWholeEntity.FindIndex(item => item == oldEntity);
                     // The new entity is inserted before the old one is removed, so it takes over
                     // the old entity's position in liCmdWholeEntity.
                     tempSart.liCmdWholeEntity.Insert(index, entity);
@@ -525,7 +525,7 @@ namespace X100
             entity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
 
 
-            if (!SpecialKey.Exists(var => var == keyCode))
+            if (!SpecialKey.Exists(item => item == keyCode))
             {
                 if (entity.NormalKeyOne == 0)
                 {
@@ -629,12 +629,12 @@ namespace X100
         {
             // The button image is updated even when recording is already running. A second click
             // changes nothing else.
-            SetIsPressBackColor((int)KeyState.开始录制);
+            SetPressedButtonImage((int)KeyState.开始录制);
 
-            if (makeStatus)
+            if (isRecording)
                 return;
 
-            makeStatus = true;
+            isRecording = true;
             listBoxEx.Items.Clear();
             listCmd.Clear();
 
@@ -651,7 +651,7 @@ namespace X100
         /// The index matches the KeyState value the caller passes. The active button gets the
         /// SureTwo image and the others get SureOne.
         /// </summary>
-        private void SetIsPressBackColor(int index)
+        private void SetPressedButtonImage(int index)
         {
             switch (index)
             {
@@ -680,7 +680,7 @@ namespace X100
             // 0x101/0x105 below are the matching key-up messages.
             if (wParam == 0x100 || wParam == 0x104)
             {
-                #region //测试按住不放
+                #region 按住不放
                 // Windows repeats WM_KEYDOWN while a key is held. A repeat of the same key with no
                 // release in between is dropped, so holding a key records a single press.
                 if (m.vkCode == keyCode && isKeyPress)
@@ -986,13 +986,13 @@ namespace X100
         }
         private void btnStop_Click(object sender, EventArgs e)
         {
-            SetIsPressBackColor((int)KeyState.停止录制);
+            SetPressedButtonImage((int)KeyState.停止录制);
             listBoxEx.canDoubleClick = true;
             // With no recording running, only the button image and double-click state change.
-            if (!makeStatus)
+            if (!isRecording)
                 return;
 
-            makeStatus = false;
+            isRecording = false;
 
             // The last event is closed here with the time since it happened, since no later event
             // will do it (if a key was seen).
@@ -1021,10 +1021,10 @@ namespace X100
         }
         private void StopHook()
         {
-            if (!makeStatus || keyCode == -1)
+            if (!isRecording || keyCode == -1)
                 return;
 
-            makeStatus = false;
+            isRecording = false;
             keyCode = -1;
             isKeyPress = true;
             tempSart.hid.UnInsertHook();
@@ -1032,7 +1032,7 @@ namespace X100
         }
         private void btnClear_Click(object sender, EventArgs e)
         {
-            SetIsPressBackColor((int)KeyState.清除记录);
+            SetPressedButtonImage((int)KeyState.清除记录);
             listBoxEx.canDoubleClick = false;
             listBoxEx.ChangeVisble();
             btnBegin.Focus();

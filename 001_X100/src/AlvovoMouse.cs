@@ -305,7 +305,7 @@ namespace X100
             // mouse-action command type this panel writes.
             if (obj.opEntity.OperateType == 1)
             {
-                if (obj.cmdEntity.cmdType == 3)    //存在此命令
+                if (obj.cmdEntity.cmdType == CMDType.MOUSE)    //存在此命令
                 {
                     LoadContent();
                 }
@@ -346,7 +346,7 @@ namespace X100
         {
             // Keeps the matching stored command so SaveData can replace it in both the file and
             // liCmdWholeEntity.
-            oldEntity = tempSart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName && @var.mode == obj.opEntity.OperateMode && @var.cmdType == obj.cmdEntity.cmdType && @var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+            oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
             foreach (Control c in this.Controls)
             {
                 if (c is QQRadioButton)
@@ -370,7 +370,7 @@ namespace X100
                 QQRadioButton temp = this.GetSelectControl();
                 if (temp != null)
                 {
-                    tempSart.cmdType.cmdType = 3;
+                    tempSart.cmdType.cmdType = CMDType.MOUSE;
                     tempSart.cmdType.cmdName = temp.Text.Trim();
                 }
                 // DialogResult is set after saving, so a failed save does not close with OK.
@@ -392,19 +392,19 @@ namespace X100
 
             if (!tempSart.IsHighSystemVersion)
             {
-                fileName = commonClass.GetConfFileName(((NavigatePictureBox)tempSart.picEx).Tag.ToString() + ".xml");
+                fileName = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
             }
             else
             {
                 //高权限模式下，通过公共配置文件查找要读写的文件名
-                fileName = tempSart.configDir + "\\" + ((NavigatePictureBox)tempSart.picEx).Tag.ToString() + ".xml";
+                fileName = tempSart.configDir + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
             }
 
             CmdWholeEntity entity = new CmdWholeEntity();
             List<CmdContentEntity> liCmdContentEntity = new List<CmdContentEntity>();
 
             entity.mode = obj.opEntity.OperateMode;
-            entity.cmdType = 3;
+            entity.cmdType = CMDType.MOUSE;
             entity.cmdName = this.GetSelectControl().Text;
             entity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
             liCmdContentEntity.Add(this.GetCmdEntity());
@@ -412,7 +412,7 @@ namespace X100
 
             // Buttons 4 and 5 skip SendDataToDevice. They get a reset report, then the current
             // light effect is sent again.
-            if (obj.opEntity.MouseButtonIndex == 4 || obj.opEntity.MouseButtonIndex == 5)   //前进/后退,鼠标滚轮
+            if (obj.opEntity.MouseButtonIndex == (int)ButtonIndex.正转 || obj.opEntity.MouseButtonIndex == (int)ButtonIndex.翻转)   //前进/后退,鼠标滚轮
             {
                 byte[] sendOut = new byte[8];
                 sendOut[0] = 0x06;
@@ -459,24 +459,24 @@ namespace X100
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(entity, ((NavigatePictureBox)tempSart.picEx).Tag.ToString() + ".xml");
+                    commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
                     tempSart.liCmdWholeEntity.Add(entity);
                 }
                 else
                 {
                     // oldEntity is looked up here only when LoadContent did not run, that is, when
                     // the existing command was not of type 3.
-                    if (oldEntity == null && obj.cmdEntity.cmdType != 3)
+                    if (oldEntity == null && obj.cmdEntity.cmdType != CMDType.MOUSE)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName && @var.mode == obj.opEntity.OperateMode && @var.cmdType == obj.cmdEntity.cmdType && @var.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
+                        oldEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == obj.cmdEntity.cmdName && item.mode == obj.opEntity.OperateMode && item.cmdType == obj.cmdEntity.cmdType && item.MouseButtonIndex == obj.opEntity.MouseButtonIndex);
                     }
                     // The Tag is passed without the ".xml" suffix, unlike InsertCmdData.
-                    commonClass.UpdateCmdData(oldEntity, entity, ((NavigatePictureBox)tempSart.picEx).Tag.ToString());
+                    commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());
 
                     // Inserting before removing keeps the new entry at the old entry's position.
                     // If oldEntity is absent, FindIndex gives -1 and Insert throws, and
                     // btnSure_Click logs the exception.
-                    int index = tempSart.liCmdWholeEntity.FindIndex(@var => @var == oldEntity);
+                    int index = tempSart.liCmdWholeEntity.FindIndex(item => item == oldEntity);
                     tempSart.liCmdWholeEntity.Insert(index, entity);
                     tempSart.liCmdWholeEntity.Remove(oldEntity);
                 }
@@ -501,7 +501,7 @@ namespace X100
         private CmdContentEntity GetCmdEntity()
         {
             CmdContentEntity entity = new CmdContentEntity();
-            entity.ID = 6;
+            entity.ID = (int)CommandType.兼容命令;
             if (tempSart.hid.isNewVer)
                 entity.CmdID = 203;
             else

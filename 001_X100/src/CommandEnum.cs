@@ -1,7 +1,7 @@
 namespace X100
 {
     /// <summary>
-    /// 录制按钮状态（与 SetIsPressBackColor 的序号一致）
+    /// 录制按钮状态（与 SetPressedButtonImage 的序号一致）
     /// </summary>
     public enum KeyState
     {

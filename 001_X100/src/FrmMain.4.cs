@@ -44,7 +44,7 @@ namespace X100
                 imageButton.Text = cmdType.cmdName;
                 imageButton.Tag = 2;
             }
-            if (cmdType.cmdType == 3)
+            if (cmdType.cmdType == CMDType.MOUSE)
             {
                 imageButton.HoverImage = global::X100.Properties.Resources.mouseHover;
                 imageButton.NormalImage = global::X100.Properties.Resources.mouseNormal;
@@ -344,8 +344,8 @@ namespace X100
                     {
                         // The entry is matched on the trimmed name, the type held in Tag, and mode
                         // 0.
-                        CmdWholeEntity cwe = liCmdWholeEntity.Find(var => var.cmdName == imageButtonCommand.Text.Trim() &&
-                            var.mode == 0 && var.cmdType == int.Parse(imageButtonCommand.Tag.ToString()));
+                        CmdWholeEntity cwe = liCmdWholeEntity.Find(item => item.cmdName == imageButtonCommand.Text.Trim() &&
+                            item.mode == 0 && item.cmdType == int.Parse(imageButtonCommand.Tag.ToString()));
                         // The entry is removed from the XML configuration first, then from the
                         // list and the panel. The remaining buttons are then laid out again,
                         // because each slot follows the button's index in Controls.
@@ -619,7 +619,7 @@ namespace X100
 
             // A modifier is stored as a bit in SpecialKey. Any other key is mapped and put into
             // the first empty normal-key slot.
-            if (!modifierKeyCodes.Exists(var => var == keyCode))
+            if (!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 if (item.NormalKeyOne == 0)
                 {
@@ -694,7 +694,7 @@ namespace X100
             // Only the first entry of listCmdTemp is updated, so the list must hold at least one
             // entry. Ordinary keys fill the first free slot of four in turn, and a fifth key is
             // dropped.
-            if (!modifierKeyCodes.Exists(var => var == keyCode))
+            if (!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 //代表已经加了4个值没有必要在进行赋值
                 if (listCmdTemp[0].NormalKeyOne != 0 && listCmdTemp[0].NormalKeyTwo != 0 && listCmdTemp[0].NormalKeyThree != 0 && listCmdTemp[0].NormalKeyFour != 0)

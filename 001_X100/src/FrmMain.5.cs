@@ -33,7 +33,7 @@ namespace X100
                     {
                         case 2:
                             //轻按左键按下 执行某动作
-                            CmdWholeEntity temp = liCmdWholeEntity.Find(var => var.MouseButtonIndex == 4);
+                            CmdWholeEntity temp = liCmdWholeEntity.Find(item => item.MouseButtonIndex == 4);
 
                             if (temp.cmdType == CMDType.HONG_KEY)
                             {//快捷键
@@ -107,7 +107,7 @@ namespace X100
 
                         case 1:
                             //轻按左键松开 执行某动作
-                            CmdWholeEntity temp2 = liCmdWholeEntity.Find(var => var.MouseButtonIndex == 5);
+                            CmdWholeEntity temp2 = liCmdWholeEntity.Find(item => item.MouseButtonIndex == 5);
 
                             if (temp2.cmdType == CMDType.HONG_KEY)
                             {//快捷键

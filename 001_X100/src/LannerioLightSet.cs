@@ -110,8 +110,8 @@ namespace X100
         {
             // Rounds the corners. For the 334x496 client area the region runs from (1,1) to
             // (333,495), with 7 px ellipses at the corners.
-            int windowPointer = Common.CreateRoundRectRgn(1, 1, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1, 7, 7);
-            Common.SetWindowRgn(this.Handle, windowPointer, true);
+            int hRgn = Common.CreateRoundRectRgn(1, 1, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1, 7, 7);
+            Common.SetWindowRgn(this.Handle, hRgn, true);
             LoadConfig();
             LoadLanguage();
 
@@ -236,7 +236,7 @@ namespace X100
             SaveConfig();
             //确认之后的操作;
             SendDataToDevice();
-            this.DialogResult = System.Windows.Forms.DialogResult.OK; ;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
         /// <summary>
@@ -281,7 +281,7 @@ namespace X100
             // The file keeps the Tag text itself, so LoadConfig can parse it straight back and
             // compare it with Tag. With no light file and no swatch clicked, the shipped colour 1 is kept.
             var colorStr = ActiveColorPanel != null ? ActiveColorPanel.Tag.ToString() : PicOne.Tag.ToString();
-            colorIndex = int.Parse(colorStr); ;
+            colorIndex = int.Parse(colorStr);
 
             var isOpen = rdOpen.Checked ? 0 : 1;
             var isWheelOpen = rdWheelOpen.Checked ? 0 : 1;
