@@ -67,18 +67,18 @@ namespace X100.Tests.Client
                 throw new InvalidOperationException("FrmMain did not start", failure);
         }
 
-        /// <summary>Replaces the output folder's dataBase\ with the shipped copy (001_X100/dataBase).</summary>
+        /// <summary>Replaces the output folder's dataBase\ with the shipped copy (X100/dataBase).</summary>
         private static void ResetDataFiles()
         {
             string target = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase");
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !Directory.Exists(Path.Combine(dir, "001_X100", "dataBase")))
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "X100", "dataBase")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             if (dir == null)
                 return;
             if (Directory.Exists(target))
                 Directory.Delete(target, true);
-            Copy(Path.Combine(dir, "001_X100", "dataBase"), target);
+            Copy(Path.Combine(dir, "X100", "dataBase"), target);
         }
 
         private static void Copy(string from, string to)
