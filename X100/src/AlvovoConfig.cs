@@ -159,7 +159,7 @@ namespace X100
                 string configName = Path.GetFileNameWithoutExtension(i.Name);
                 //将路径下除设备配置文件以外其他xml文件全部列出来
                 // The program's own settings files sit beside the profiles and are no profiles (as in LoadConfig).
-                if (configName == "dataBase" || configName == "DefaultConfig" || configName == "TaskNews" || configName == "UpdateInfro" ||Common.IsDri(i) )
+                if (configName == "dataBase" || configName == "DefaultConfig" || configName == "TaskNews" || configName == "UpdateInfro" ||Common.IsDirectory(i) )
                 {
                     continue;
                 }

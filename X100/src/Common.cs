@@ -187,7 +187,7 @@ namespace X100
         /// <summary>
         /// 是否文件夹
         /// </summary>
-        public static bool IsDri(FileSystemInfo fsi)
+        public static bool IsDirectory(FileSystemInfo fsi)
         {
             return (fsi.Attributes & FileAttributes.Directory) == FileAttributes.Directory;
         }
@@ -221,7 +221,7 @@ namespace X100
             foreach (XmlNode node in doc.DocumentElement.SelectNodes("CmdWholeEntity"))
             {
                 CmdWholeEntity entity = GetCmdEntity(node);
-                if (isAll || entity.mode != 0)
+                if (isAll || entity.mode != (int)SettingMode.普通模式)
                     list.Add(entity);
             }
             return list;
@@ -298,8 +298,8 @@ namespace X100
             int[] specialKey = { 0, 0x01, 0x04, 0x02, 0x08, 0x10 };
 
             CmdContentEntity content = new CmdContentEntity();
-            content.ID = 6;
-            content.CmdID = IsNewVer ? 203 : 11;
+            content.ID = (int)CommandType.兼容命令;
+            content.CmdID = IsNewVer ? (int)CommandType373.键盘_FUNC : (int)CommandID.键盘;
             content.PortType = 1;
             content.MouseButtonIndex = mouseButtonIndex;
             content.NormalKeyOne = 0;
@@ -561,7 +561,7 @@ namespace X100
         /// <param name="liStr">按键命令名称，最后为配置名称</param>
         /// <param name="templateName">模版文件名，为空时用默认模版</param>
         /// <returns>打印页面路径</returns>
-        public static string WriteFile(List<string> liStr, string templateName)
+        public static string WritePrintPage(List<string> liStr, string templateName)
         {
             if (string.IsNullOrEmpty(templateName))
                 templateName = "G键命令打印模版.html";
@@ -772,7 +772,7 @@ namespace X100
         /// <summary>
         /// 向服务提交客户信息(启动时的线程)
         /// </summary>
-        public void GetCustomInfro()
+        public void PostCustomInfro()
         {
             try
             {

@@ -417,7 +417,7 @@ namespace X100
                 }
             }
             liStr.Add(picEx.Tag.ToString());
-            string file = Common.WriteFile(liStr, null);
+            string file = Common.WritePrintPage(liStr, null);
             commonClass.OPenIE(file);
         }
 
@@ -680,7 +680,7 @@ namespace X100
             {
                 // Files the app uses for other purposes, and directories, are not profiles and are
                 // skipped.
-                if (fsi.Name != "dataBase.xml" && fsi.Name != "TaskNews.xml" && fsi.Name != "UpdateInfro.xml" && fsi.Name != "DefaultConfig.txt" && !Common.IsDri(fsi))
+                if (fsi.Name != "dataBase.xml" && fsi.Name != "TaskNews.xml" && fsi.Name != "UpdateInfro.xml" && fsi.Name != "DefaultConfig.txt" && !Common.IsDirectory(fsi))
                 {
                     doc.Load(fsi.FullName);
                     XmlNode root = doc.SelectSingleNode("//Root");

@@ -616,7 +616,7 @@ namespace X100
                 }
                 // The server query and the update check run on separate threads, so startup does
                 // not wait for the network.
-                Thread _threadServer = new Thread(_common.GetCustomInfro);
+                Thread _threadServer = new Thread(_common.PostCustomInfro);
                 _threadServer.Start();
 
                 //开启自动更新线程

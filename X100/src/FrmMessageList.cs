@@ -77,7 +77,7 @@ namespace X100
                     // The tag carries the whole entity so the click handler can build the detail
                     // window without a lookup.
                     btnLook.Tag = item;
-                    btnLook.Click += new EventHandler(this.btnReg_Click);                    
+                    btnLook.Click += new EventHandler(this.btnLook_Click);                    
                     btnLook.HoverImage = Properties.Resources.LookMessage2;
                     btnLook.Image = Properties.Resources.LookMessage1;
                     btnLook.NormalImage = Properties.Resources.LookMessage1;
@@ -147,10 +147,9 @@ namespace X100
                 msgEntity.MessageID = item.SelectSingleNode("MessageID").InnerText.ToString();
                 msgEntity.MessageType = item.SelectSingleNode("MessageType").InnerText.ToString();
                 msgEntity.MessageTitle = item.SelectSingleNode("MessageTitle").InnerText.ToString();
-                msgEntity.MessageContent = item.SelectSingleNode("MessageContent").InnerText.ToString(); ;
+                msgEntity.MessageContent = item.SelectSingleNode("MessageContent").InnerText.ToString();
                 msgEntity.ReceviceTime = item.SelectSingleNode("ReceviceTime").InnerText.ToString();
                 msgEntity.MessageUrl = item.SelectSingleNode("MessageUrl").InnerText.ToString();
-                msgEntity.MessageType = item.SelectSingleNode("MessageType").InnerText.ToString();
                 msgEntity.MessageBase64Img = item.SelectSingleNode("MessageBase64Img").InnerText;
                 // Inserting at the front reverses file order, so the last entries in the file come
                 // first in the list.
@@ -158,7 +157,7 @@ namespace X100
             }
 
         }
-        private void btnReg_Click(object sender, EventArgs e)
+        private void btnLook_Click(object sender, EventArgs e)
         {
             PictureBoxEx mybt = (PictureBoxEx)sender;
             MessageEntity m = (MessageEntity)mybt.Tag;

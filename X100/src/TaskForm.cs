@@ -42,12 +42,12 @@ namespace X100
         private PanelText plContent;
 
         #region 定义任务实体属性
-        private X100.Entity.TaskEntity co;
+        private X100.Entity.TaskEntity _taskEntity;
 
         public X100.Entity.TaskEntity taskEntity
         {
-            get { return co; }
-            set { co = value; }
+            get { return _taskEntity; }
+            set { _taskEntity = value; }
         }
         #endregion
 
@@ -93,7 +93,7 @@ namespace X100
            this.Close();
         }
 
-        private void FrmMessage_FormClosing(object sender, FormClosingEventArgs e)
+        private void TaskForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             //关闭动画
             GenericHid.FileIO.AnimateWindow(this.Handle, 600, AW_HIDE | AW_BLEND);
@@ -243,7 +243,7 @@ namespace X100
             this.ShowInTaskbar = false;
             this.Text = "TaskForm";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMessage_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TaskForm_FormClosing);
             this.Load += new System.EventHandler(this.TaskForm_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TaskForm_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.picClose)).EndInit();

@@ -137,9 +137,9 @@ namespace X100
             this.ShowInTaskbar = false;
             this.Text = "TaskForm";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMessage_FormClosing);
-            this.Load += new System.EventHandler(this.TaskForm_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TaskForm_MouseDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TaskFormPic_FormClosing);
+            this.Load += new System.EventHandler(this.TaskFormPic_Load);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TaskFormPic_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.picClose)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picLink)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picDown)).EndInit();

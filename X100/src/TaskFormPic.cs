@@ -55,17 +55,17 @@ namespace X100
             InitializeComponent();
         }
 
-        private TaskEntity ao;
+        private TaskEntity _taskEntity;
         public TaskEntity taskEntity
         {
-            get { return ao; }
-            set { ao = value; }
+            get { return _taskEntity; }
+            set { _taskEntity = value; }
         }
 
         /// <summary>
         /// taskEntity must be assigned before the form is shown, because a null entity throws here.
         /// </summary>
-        private void TaskForm_Load(object sender, EventArgs e)
+        private void TaskFormPic_Load(object sender, EventArgs e)
         {
 
             plContent.MessageText = taskEntity.content;
@@ -105,7 +105,7 @@ namespace X100
         /// <summary>
         /// This runs for every close path, fading the window out over 600 ms before it goes.
         /// </summary>
-        private void FrmMessage_FormClosing(object sender, FormClosingEventArgs e)
+        private void TaskFormPic_FormClosing(object sender, FormClosingEventArgs e)
         {
             //结束关闭动画
             FileIO.AnimateWindow(this.Handle, 600, AW_HIDE | AW_BLEND);
@@ -177,7 +177,7 @@ namespace X100
 
 
 
-        private void TaskForm_MouseDown(object sender, MouseEventArgs e)
+        private void TaskFormPic_MouseDown(object sender, MouseEventArgs e)
         {
 
             //移动窗体

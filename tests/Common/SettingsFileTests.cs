@@ -21,7 +21,7 @@ namespace X100.Tests.Common
         [Fact]
         public void WriteFile_FillsThePrintTemplate()
         {
-            string file = Common.WriteFile(new List<string> { "单击中键", "A<B", "后退", "向上滚动", "向下滚动", "game" }, null);
+            string file = Common.WritePrintPage(new List<string> { "单击中键", "A<B", "后退", "向上滚动", "向下滚动", "game" }, null);
 
             string html = File.ReadAllText(file);
             Assert.Contains("<td>A&lt;B</td>", html);

@@ -111,7 +111,7 @@ namespace AutoUpdate
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "X100Driver在线升级";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.FrmUpdate_Load);
+            this.Load += new System.EventHandler(this.AutoUpdateHit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pCancel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pSure)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picBack)).EndInit();

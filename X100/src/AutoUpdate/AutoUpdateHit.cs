@@ -45,12 +45,12 @@ namespace AutoUpdate
 
         public CommonEntity.DriverEntity ServerDriver
         {
-            get { return ar; }
-            set { ar = value; }
+            get { return _serverDriver; }
+            set { _serverDriver = value; }
         }
 
 
-        private DriverEntity ar;
+        private DriverEntity _serverDriver;
 
         private string _driverInfro = string.Empty;
 
@@ -71,7 +71,7 @@ namespace AutoUpdate
         /// <summary>
         /// ServerDriver must be set before the form loads, since its memo fills the text box.
         /// </summary>
-        private void FrmUpdate_Load(object sender, EventArgs e)
+        private void AutoUpdateHit_Load(object sender, EventArgs e)
         {
             txt.Text = ServerDriver.driver_Memo;
         }
@@ -91,7 +91,7 @@ namespace AutoUpdate
             // lParam 100 to the window titled "X100驱动".
             try
             {
-                IntPtr p = FileIO.FindWindow(null, "X100驱动");
+                IntPtr driverWindow = FileIO.FindWindow(null, "X100驱动");
                 // A 32-bit process on 64-bit Windows reads the redirected 32-bit view of this
                 // hive.
                 RegistryKey key = Registry.LocalMachine;
@@ -101,7 +101,7 @@ namespace AutoUpdate
                 {
 
                     System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "AutoUpdate4.exe");
-                    FileIO.PostMessage(p, WM_MYCOSTOM, 0, 100); //X100Driver托盘程序;
+                    FileIO.PostMessage(driverWindow, WM_MYCOSTOM, 0, 100); //X100Driver托盘程序;
                 }
                 else
                 {
@@ -111,7 +111,7 @@ namespace AutoUpdate
                     {
 
                         System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "AutoUpdate2.exe");
-                        FileIO.PostMessage(p, WM_MYCOSTOM, 0, 100); //X100Driver托盘程序;
+                        FileIO.PostMessage(driverWindow, WM_MYCOSTOM, 0, 100); //X100Driver托盘程序;
 
                     }
                     else//两个都没有安装
@@ -119,7 +119,7 @@ namespace AutoUpdate
 
 
                         System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "AutoUpdate.exe");
-                        FileIO.PostMessage(p, WM_MYCOSTOM, 0, 100); //X100Driver托盘程序;
+                        FileIO.PostMessage(driverWindow, WM_MYCOSTOM, 0, 100); //X100Driver托盘程序;
                     }
 
 
@@ -165,8 +165,7 @@ namespace AutoUpdate
 
                 xmlDoc.Load(xmlPath);
 
-                XmlNode xn = null;
-                xn = xmlDoc.SelectSingleNode("//DriverLocalInfro");
+                XmlNode xn = xmlDoc.SelectSingleNode("//DriverLocalInfro");
                 // A missing DriverLocalInfro node or IsHit attribute throws here.
                 xn.Attributes["IsHit"].Value = "0";
                 xmlDoc.Save(xmlPath);

@@ -1,8 +1,8 @@
 namespace CommonEntity
 {
     /// <summary>
-    /// Driver record for an update. In this prompt only driver_Memo is read, as the text shown to
-    /// the user. creat_Time is kept as a plain string.
+    /// Driver record for an update: the update prompt shows driver_Memo, and AutoUpdate downloads
+    /// down_Url. creat_Time is kept as a plain string.
     /// </summary>
     public class DriverEntity
     {

@@ -1,12 +1,12 @@
 namespace X100.Entity
 {
     /// <summary>
-    /// 司机
+    /// 客户信息（提交给升级服务）
     /// </summary>
     public class CustomEntity
     {
         /// <summary>
-        /// 姓名
+        /// 驱动名称
         /// </summary>
         private string _driverName;
         /// <summary>
@@ -30,12 +30,12 @@ namespace X100.Entity
         /// </summary>
         private string _systemVersion;
         /// <summary>
-        /// 司机端版本
+        /// 驱动版本
         /// </summary>
         private string _driverVersion;
 
         /// <summary>
-        /// 司机的姓名
+        /// 驱动名称
         /// </summary>
         public string driverName
         {
@@ -49,7 +49,7 @@ namespace X100.Entity
             }
         }
         /// <summary>
-        /// 司机的Mac地址
+        /// 客户端Mac地址
         /// </summary>
         public string macAddress
         {
@@ -63,7 +63,7 @@ namespace X100.Entity
             }
         }
         /// <summary>
-        /// 司机的ip地址
+        /// 客户端ip地址
         /// </summary>
         public string ipAddress
         {
@@ -124,7 +124,7 @@ namespace X100.Entity
             }
         }
         /// <summary>
-        /// 司机端版本
+        /// 驱动版本
         /// </summary>
         public string DriverVersion
         {

@@ -9,7 +9,7 @@ using X100.Entity;
 namespace X100
 {
     /// <summary>
-    /// 公共类中打开窗体的部分
+    /// 公共类中的新闻部分：取最新新闻、存入历史并弹出新闻窗体
     /// </summary>
     public partial class Common
     {
