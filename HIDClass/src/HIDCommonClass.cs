@@ -84,7 +84,7 @@ namespace GenericHid
         /// <summary>
         /// 参数文件目录（高版本系统）
         /// </summary>
-        public string appParameterDri;
+        public string appParameterDir;
         /// <summary>
         /// 是否高版本系统
         /// </summary>

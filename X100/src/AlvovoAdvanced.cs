@@ -77,7 +77,7 @@ namespace X100
             }
             else
             {
-                configFile = frmMain.appParameterDri + @"\Advanced.xml";
+                configFile = frmMain.appParameterDir + @"\Advanced.xml";
             }
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;

@@ -807,7 +807,7 @@ namespace X100
             }
             else//高版本操作系统
             {
-                path = appParameterDri + "\\light.xml";
+                path = appParameterDir + "\\light.xml";
             }
             if (File.Exists(path))
             {

@@ -54,11 +54,11 @@ namespace X100
         //打印模版
         public string printDir = string.Empty;
         //鼠标轨迹参数目录
-        public string appParameterDri = string.Empty;
+        public string appParameterDir = string.Empty;
 
         private bool endThread = false;
         //判断是不是第一次加载配置文件(默认是第一次加载)
-        private bool isFristLoad = false;
+        private bool isFirstLoad = false;
         //硬件返回数据
         private byte[] outputBufferTo = new byte[8];
         //向配置按钮发送数据线程
@@ -74,7 +74,7 @@ namespace X100
         private AlvovoHelp alvovoHelp = null;
         //G键命令
         private ImageButton btnGCommon = null;
-        //显示温度
+        //右键菜单所在的配置
         public PictureBoxEx temp = null;
 
         private bool cmdMove = false;
@@ -582,15 +582,15 @@ namespace X100
                         Common.WriteVersion("1.1.2");
                     }
                     //鼠标轨迹参数目录
-                    appParameterDri = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\X100Driver\DataBase\AppParameter";
+                    appParameterDir = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\X100Driver\DataBase\AppParameter";
                     // If the AppParameter folder already exists, light.xml and Advanced.xml are
                     // not copied. ReadWheelMode below then fails if either file is missing.
-                    if (!Directory.Exists(appParameterDri))
+                    if (!Directory.Exists(appParameterDir))
                     {
-                        Directory.CreateDirectory(appParameterDri);
-                        file = appParameterDri + @"\light.xml";
+                        Directory.CreateDirectory(appParameterDir);
+                        file = appParameterDir + @"\light.xml";
                         File.Copy((AppDomain.CurrentDomain.BaseDirectory) + @"dataBase\AppParameter\light.xml", file, true);
-                        file = appParameterDri + @"\Advanced.xml";
+                        file = appParameterDir + @"\Advanced.xml";
                         File.Copy((AppDomain.CurrentDomain.BaseDirectory) + @"dataBase\AppParameter\Advanced.xml", file, true);
 
                     }
@@ -623,9 +623,9 @@ namespace X100
                 Thread _threadAutoHit = new Thread(StartAutoUpdateHit);
                 _threadAutoHit.Start();
 
-                isFristLoad = true;
+                isFirstLoad = true;
 
-                // This must run after appParameterDri is set. A missing file or non-numeric value
+                // This must run after appParameterDir is set. A missing file or non-numeric value
                 // throws here, and the catch below then skips all the remaining setup.
                 ReadWheelMode();//加载鼠标灵敏度和灯光
 
@@ -673,7 +673,7 @@ namespace X100
                 hid.liCmdWholeEntity = liCmdWholeEntity;
                 //判断是否是超越操作系统版本
                 hid.IsHighSystemVersion = IsHighSystemVersion;
-                hid.appParameterDri = appParameterDri;
+                hid.appParameterDir = appParameterDir;
                 // Both handlers are attached before the device search, so reports that arrive
                 // during the search are not lost.
                 hid.HaveReceivePowerEvent += new HIDCommonClass.HaveReceivePowerHandler(hid_HaveReceivePowerEvent);//查询电源
@@ -997,7 +997,7 @@ namespace X100
             }
             else
             {
-                configFile = appParameterDri + @"\Advanced.xml";
+                configFile = appParameterDir + @"\Advanced.xml";
             }
 
             XmlDocument doc = new XmlDocument();
@@ -1019,7 +1019,7 @@ namespace X100
             }
             else
             {
-                configFile = appParameterDri + @"\light.xml";
+                configFile = appParameterDir + @"\light.xml";
             }
             doc.Load(configFile);
             mode = doc.SelectSingleNode("//LightParameter");

@@ -174,7 +174,7 @@ namespace X100
             }
             else
             {
-                xmlFile = frmMain.appParameterDri + @"\light.xml";
+                xmlFile = frmMain.appParameterDir + @"\light.xml";
             }
             if (File.Exists(xmlFile))
             {
@@ -293,7 +293,7 @@ namespace X100
             }
             else
             {
-                filePath = frmMain.appParameterDri + @"\light.xml";
+                filePath = frmMain.appParameterDir + @"\light.xml";
             }
             // An existing file has only these three attributes overwritten, and everything else in
             // it is kept. It must already hold a LightParameter element with all three attributes.
