@@ -655,17 +655,17 @@ namespace X100
         {
             switch (index)
             {
-                case 1:
+                case (int)KeyState.开始录制:
                     btnBegin.NormalImage = Resources.SureTwo;
                     btnStop.NormalImage = Resources.SureOne;
                     btnClear.NormalImage = Resources.SureOne;
                     break;
-                case 2:
+                case (int)KeyState.停止录制:
                     btnStop.NormalImage = Resources.SureTwo;
                     btnBegin.NormalImage = Resources.SureOne;
                     btnClear.NormalImage = Resources.SureOne;
                     break;
-                case 3:
+                case (int)KeyState.清除记录:
                     btnClear.NormalImage = Resources.SureTwo;
                     btnStop.NormalImage = Resources.SureOne;
                     btnBegin.NormalImage = Resources.SureOne;
@@ -964,17 +964,17 @@ namespace X100
             ListBoxItem item = new ListBoxItem();
             // Only delay rows set Description to "ed", and CompareSendData uses it to tell them
             // apart. The time argument is ignored for key rows.
-            if (flag == 1)
+            if (flag == (int)KeyBoardFlag.按下)
             {
                 item.Title = Key;
                 item.ItemImage = Resources.HongDown;
             }
-            if (flag == 2)
+            if (flag == (int)KeyBoardFlag.弹起)
             {
                 item.Title = Key;
                 item.ItemImage = Resources.HongUp;
             }
-            if (flag == 3)
+            if (flag == (int)KeyBoardFlag.间隔时间)
             {
                 item.Title = time.ToString() + "ms";
                 item.Description = "ed";

@@ -55,7 +55,7 @@ namespace X100
             // Only in edit mode (OperateType 1) of a command that is already a hotkey (type 6) is
             // the saved choice preselected. Otherwise the designer default, qqRadioButton1, stays
             // checked.
-            if (obj.opEntity.OperateType == 1)
+            if (obj.opEntity.OperateType == (int)OperateType.修改)
             {
                 if (obj.cmdEntity.cmdType == CMDType.WINDOW) LoadContent();
             }
@@ -204,7 +204,7 @@ namespace X100
 
             if (System.IO.File.Exists(FileName))
             {
-                if (obj.opEntity.OperateType == 0)
+                if (obj.opEntity.OperateType == (int)OperateType.添加)
                 {
                     commonClass.InsertCmdData(thisCmdWholeEntity, (tempSart.picEx.Tag.ToString() + ".xml"));
 
@@ -228,7 +228,7 @@ namespace X100
             {
                 // With no file yet, a new file is written holding only this entry. An edit without
                 // a file changes neither the file nor the list.
-                if (obj.opEntity.OperateType == 0)
+                if (obj.opEntity.OperateType == (int)OperateType.添加)
                 {
                     string wholeData = commonClass.GetXmlString(thisCmdWholeEntity);
                     xmldoc.LoadXml(wholeData);

@@ -47,7 +47,7 @@ namespace X100
 
             // Only an existing command of type 4, the type this panel writes, has its choice
             // preselected.
-            if (obj.opEntity.OperateType == 1)
+            if (obj.opEntity.OperateType == (int)OperateType.修改)
             {
                 if (obj.cmdEntity.cmdType == CMDType.MEDIA)
                     LoadContent();
@@ -178,7 +178,7 @@ namespace X100
             // assignment.
             if (File.Exists(fileName))
             {
-                if (obj.opEntity.OperateType == 0)
+                if (obj.opEntity.OperateType == (int)OperateType.添加)
                 {
                     commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
                     tempSart.liCmdWholeEntity.Add(entity);
@@ -199,7 +199,7 @@ namespace X100
             }
             else
             {
-                if (obj.opEntity.OperateType == 0)
+                if (obj.opEntity.OperateType == (int)OperateType.添加)
                 {
                     string str = commonClass.GetXmlString(entity);
                     xmldoc.LoadXml(str);

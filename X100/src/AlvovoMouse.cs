@@ -303,7 +303,7 @@ namespace X100
             LoadLanguage();
             // OperateType 1 is an edit and 0 an insert (see SaveData). cmdType 3 is the
             // mouse-action command type this panel writes.
-            if (obj.opEntity.OperateType == 1)
+            if (obj.opEntity.OperateType == (int)OperateType.修改)
             {
                 if (obj.cmdEntity.cmdType == CMDType.MOUSE)    //存在此命令
                 {
@@ -457,7 +457,7 @@ namespace X100
             }
             if (File.Exists(fileName))
             {
-                if (obj.opEntity.OperateType == 0)
+                if (obj.opEntity.OperateType == (int)OperateType.添加)
                 {
                     commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
                     tempSart.liCmdWholeEntity.Add(entity);
@@ -485,7 +485,7 @@ namespace X100
             {
                 // When the file is missing, only an insert creates it. An edit writes nothing to
                 // the file or the list.
-                if (obj.opEntity.OperateType == 0)
+                if (obj.opEntity.OperateType == (int)OperateType.添加)
                 {
                     string xmlString = commonClass.GetXmlString(entity);
                     xmldoc.LoadXml(xmlString);

@@ -59,7 +59,7 @@ namespace X100 {
             tempSart = (FrmMain)obj.Owner;
             LoadLanguage();
             // Only an edit (OperateType 1) of a type 5 command prefills the fields.
-            if (obj.opEntity.OperateType == 1) {
+            if (obj.opEntity.OperateType == (int)OperateType.修改) {
                 if (obj.cmdEntity.cmdType == CMDType.CUT)
                 {
                     LoadContent();
@@ -131,7 +131,7 @@ namespace X100 {
                 //查询是否已在命令集合内存在
                 if (obj.opEntity.OperateMode == 0) {
                     CmdWholeEntity existEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == txtCmdName.Text.Trim() && item.mode == 0 && item.cmdType == CMDType.CUT);
-                    if (existEntity != null && obj.opEntity.OperateType == 0) {
+                    if (existEntity != null && obj.opEntity.OperateType == (int)OperateType.添加) {
                         if (tempSart.liLanArr != null)
                             QQMessageBox.Show(obj, tempSart.liLanArr[4][16], tempSart.liLanArr[4][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         else
@@ -284,7 +284,7 @@ namespace X100 {
             // one. An edit then changes neither the file nor the in-memory list, although the
             // device has already been written.
             if (File.Exists(localPath)) {
-                if (this.obj.opEntity.OperateType == 0)//添加命令
+                if (this.obj.opEntity.OperateType == (int)OperateType.添加)//添加命令
                 {
                     commonClass.InsertCmdData(newEntity, tempSart.picEx.Tag.ToString() + ".xml");
                     tempSart.liCmdWholeEntity.Add(newEntity);
@@ -311,7 +311,7 @@ namespace X100 {
                 }
             }
             else {
-                if (this.obj.opEntity.OperateType == 0) {
+                if (this.obj.opEntity.OperateType == (int)OperateType.添加) {
                     //创建此按键的配置文件，并保存命令
                     string xmlstr = commonClass.GetXmlString(newEntity);
                     // xmldoc is a field, and LoadXml replaces whatever it held before.

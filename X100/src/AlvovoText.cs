@@ -279,7 +279,7 @@ namespace X100
 			LoadLanguage();
 			// Existing text is loaded only when editing (OperateType 1) a command that is already
 			// a text command (type 2).
-			if (obj.opEntity.OperateType == 1)
+			if (obj.opEntity.OperateType == (int)OperateType.修改)
 			{
 				if (obj.cmdEntity.cmdType == CMDType.TEXT)
 				{
@@ -368,7 +368,7 @@ namespace X100
 				if (obj.opEntity.OperateMode == 0)
 				{
 					CmdWholeEntity existEntity = tempSart.liCmdWholeEntity.Find(item => item.cmdName == txtCmdName.Text.Trim() && item.mode == 0 && item.cmdType == CMDType.TEXT);
-					if (existEntity != null && obj.opEntity.OperateType == 0)
+					if (existEntity != null && obj.opEntity.OperateType == (int)OperateType.添加)
 					{
 						ShowTip(16, "该命令名称在命令库已存在！");
 						return;
@@ -478,7 +478,7 @@ namespace X100
 			// neither the file nor the list.
 			if (File.Exists(fileName))
 			{
-				if (obj.opEntity.OperateType == 0)
+				if (obj.opEntity.OperateType == (int)OperateType.添加)
 				{
 					commonClass.InsertCmdData(wholeEntity, tempSart.picEx.Tag.ToString() + ".xml");
 					tempSart.liCmdWholeEntity.Add(wholeEntity);
@@ -501,7 +501,7 @@ namespace X100
 			}
 			else
 			{
-				if (obj.opEntity.OperateType == 0)
+				if (obj.opEntity.OperateType == (int)OperateType.添加)
 				{
 					string xmlString = commonClass.GetXmlString(wholeEntity);
 					xmldoc.LoadXml(xmlString);

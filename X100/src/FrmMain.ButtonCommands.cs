@@ -383,7 +383,7 @@ namespace X100
                     CmdEntity cmdEntity = new CmdEntity();
                     opEntity.OperateMode = 1;
                     opEntity.MouseButtonIndex = GetMouseButtonIndex(btnGCommon.Name);
-                    opEntity.OperateType = 1;
+                    opEntity.OperateType = (int)OperateType.修改;
                     opEntity.OperateContent = btnGCommon.Text;
                     // A button whose Tag is null makes this line throw. The catch logs it and the
                     // editor does not open.
@@ -626,7 +626,7 @@ namespace X100
             CmdEntity cmdEntity = new CmdEntity();
             opEntity.OperateMode = 1;
             opEntity.MouseButtonIndex = GetMouseButtonIndex(btnGCommon.Name);
-            opEntity.OperateType = 1;
+            opEntity.OperateType = (int)OperateType.修改;
             opEntity.OperateContent = btnGCommon.Text;
             cmdEntity.cmdType = int.Parse(btnGCommon.Tag.ToString());
             cmdEntity.cmdName = btnGCommon.Text.Trim();

@@ -409,7 +409,7 @@ namespace X100
                 fce.Owner = this;
                 OperateTypeEntity opEntity = new OperateTypeEntity();
                 opEntity.OperateMode = 0;
-                opEntity.OperateType = 1;
+                opEntity.OperateType = (int)OperateType.修改;
                 CmdEntity comEntity = new CmdEntity();
                 comEntity.cmdName = imageButtonCommand.Text;
                 comEntity.cmdType = (int)imageButtonCommand.Tag;
