@@ -309,7 +309,7 @@ namespace Briteza.WcfServices.Services
                 // MacAddress plus DriverName is treated as the client key. Two requests at the
                 // same moment can both pass this check and insert duplicates.
                 int recordExistsCount = (int)comm.ExecuteScalar();
-                int recordcout = -1;
+                int recordCount = -1;
                 //若不存在则插入记录;
                 if (recordExistsCount < 1)
                 {
@@ -321,11 +321,11 @@ namespace Briteza.WcfServices.Services
                     comm.Parameters.AddWithValue("@CityCode", CityCode);
                     // The time is stored as server-local time in the server culture's text format.
                     comm.Parameters.AddWithValue("@CreatTime", DateTime.Now.ToString());
-                    recordcout = comm.ExecuteNonQuery();
+                    recordCount = comm.ExecuteNonQuery();
                 }
                 comm.Dispose();
                 conn.Close();
-                return recordcout.ToString();
+                return recordCount.ToString();
             }
             catch (Exception)
             {
@@ -383,16 +383,16 @@ namespace Briteza.WcfServices.Services
             try
             {
                 conn.Open();
-                int recordcout = -1;
+                int recordCount = -1;
                 comm.CommandText = "insert into TaskClickInfro (taskID,DriverName,MacAddress,CreatTime) values(@taskID,@DriverName,@MacAddress,@CreatTime)";
                 comm.Parameters.AddWithValue("@taskID", taskID);
                 comm.Parameters.AddWithValue("@DriverName", DriverName);
                 comm.Parameters.AddWithValue("@MacAddress", MacAddress);
                 comm.Parameters.AddWithValue("@CreatTime", CreatTime);
-                recordcout = comm.ExecuteNonQuery();
+                recordCount = comm.ExecuteNonQuery();
                 comm.Dispose();
                 conn.Close();
-                return recordcout.ToString();
+                return recordCount.ToString();
             }
             catch (Exception)
             {
