@@ -64,7 +64,7 @@ namespace X100
         /// </summary>
         private int[] SpecialKeyArr = { 0x5b,0x5c,0xA0, 0xA1, 0xA2, 0xA3, 0xA4, 0xA5 };//特殊键，win和shift，control和alt,有左右区分
 
-        List<int> SpecialKey = new List<int>();
+        List<int> modifierKeyCodes = new List<int>();
         bool isRecordDelay;
         int isPressIndex = 0;
         #region 窗体初始化事件
@@ -74,7 +74,7 @@ namespace X100
             //添加特殊键的值
             foreach (int code in SpecialKeyArr)
             {
-                SpecialKey.Add(code);
+                modifierKeyCodes.Add(code);
             }
 
             // This static setting turns off the cross-thread check for every control in the
@@ -525,7 +525,7 @@ namespace X100
             entity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
 
 
-            if (!SpecialKey.Exists(item => item == keyCode))
+            if (!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 if (entity.NormalKeyOne == 0)
                 {
@@ -563,7 +563,7 @@ namespace X100
         /// </summary>
         private void UpdateOldCmdEntity(List<CmdContentEntity> listCmdTemp, int keyCode)
         {
-            if(!SpecialKey.Exists(var=>var==keyCode))
+            if(!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 if (listCmdTemp[0].NormalKeyOne != 0 && listCmdTemp[0].NormalKeyTwo != 0 && listCmdTemp[0].NormalKeyThree != 0 && listCmdTemp[0].NormalKeyFour != 0)
                     return;
@@ -797,7 +797,7 @@ namespace X100
         {
             // This needs tempCanAdd to be non-null. It is created by btnBegin_Click and
             // btnClear_Click and set to null when recording stops.
-            if(!SpecialKey.Exists(var=>var==keyCode))
+            if(!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 // All four normal key slots are full, so a fifth normal key is refused. The same
                 // key pressed again after a release takes another slot.
@@ -856,7 +856,7 @@ namespace X100
             entity.MouseButtonIndex = obj.opEntity.MouseButtonIndex;
             // PortType records whether KeyValue holds a mapped normal key or a modifier bit.
             // LoadContent and SaveData read it to decode KeyValue.
-            if (!SpecialKey.Exists(var=>var==keyCode))
+            if (!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 entity.KeyValue = commonClass.mapkey((byte)keyCode, m.flags);
                 entity.PortType = (int)(PortType.键盘_静态码);
@@ -916,7 +916,7 @@ namespace X100
         /// </summary>
         private void UpdateCmdEntity()
         {
-            if(!SpecialKey.Exists(var=>var==keyCode))
+            if(!modifierKeyCodes.Exists(item => item == keyCode))
             {
                 if (listCmd[0].NormalKeyOne != 0 && listCmd[0].NormalKeyTwo != 0 && listCmd[0].NormalKeyThree != 0 && listCmd[0].NormalKeyFour != 0)
                     return;
