@@ -260,7 +260,7 @@ namespace X100
 
         #region FrmMain全局变量
         /// <summary>
-        /// 选中的配置方案的编号
+        /// 命令库按钮名称的序号
         /// </summary>
         private int index = 0;
         /// <summary>
